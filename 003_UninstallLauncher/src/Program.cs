@@ -40,7 +40,7 @@ namespace UninstallLauncher
             //Now Create all of the directories
             foreach (string dirPath in Directory.GetDirectories(sourceFolder, "*.*", SearchOption.AllDirectories))
             {
-                string dirToCreate = dirPath.Replace(sourceFolder + @"\", "");
+                string dirToCreate = dirPath.Replace(sourceFolder + Path.DirectorySeparatorChar, "");
                 string dest = String.Format("{0}{1}{2}", destinationFolder, Path.DirectorySeparatorChar, dirToCreate);
                 if (!Directory.Exists(dest))
                 {
