@@ -9,7 +9,6 @@ using ADODB;
 
 using System.Drawing.Printing;
 
-using WIA;
 
 using DMSoft;
 

@@ -8,7 +8,6 @@ using ADODB;
 
 using System.Drawing.Printing;
 
-using WIA;
 
 using DMSoft;
 

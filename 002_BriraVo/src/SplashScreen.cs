@@ -39,11 +39,16 @@ namespace BriraVo
             doc.XmlResolver = null;
             try
             {
-                // If the file or a node is missing, the catch leaves GlobalParams.ODBCDriver and
-                // lang as they were.
+                // If the file or a node is missing, the catch leaves that value and the ones after
+                // it as they were.
                 doc.Load("config.xml");
                 GlobalParams.ODBCDriver = doc.SelectSingleNode("Settings/Conexion/odbc").InnerText;
                 GlobalParams.lang = doc.SelectSingleNode("Settings/language").InnerText;
+                GlobalParams.ip = doc.SelectSingleNode("Settings/Conexion/server").InnerText;
+                GlobalParams.DBPort = doc.SelectSingleNode("Settings/Conexion/port").InnerText;
+                GlobalParams.dbname = doc.SelectSingleNode("Settings/Conexion/database").InnerText;
+                GlobalParams.user = Functions.DecryptString(doc.SelectSingleNode("Settings/Conexion/user").InnerText, GlobalParams.EncKey);
+                GlobalParams.pass = Functions.DecryptString(doc.SelectSingleNode("Settings/Conexion/password").InnerText, GlobalParams.EncKey);
             }
             catch { }
 
@@ -72,6 +77,7 @@ namespace BriraVo
                 oPDemo.Owner = this;
                 oPDemo.ShowDialog(this);
                 Application.Exit();
+                return;
             }
 
             if (GlobalParams.Registered)
@@ -94,6 +100,7 @@ namespace BriraVo
                 error.lb_main.Text = GEN_Locale.ERR_INI_02;
                 error.ShowDialog();
                 Application.Exit();
+                return;
             }
             Pgsql.StartPgsql();
         }
