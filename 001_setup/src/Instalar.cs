@@ -506,8 +506,8 @@ namespace setup
         {
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.CreateNoWindow = false;
-            startInfo.WorkingDirectory = GlobalParams.PathDest + "\\"
-                      + GlobalParams.editionName + "\\" + GlobalParams.FolderDB + "\\bin\\";
+            startInfo.WorkingDirectory = Path.GetFullPath(GlobalParams.PathDest + "\\"
+                      + GlobalParams.editionName + "\\" + GlobalParams.FolderDB + "\\bin\\");
             startInfo.UseShellExecute = true;
             startInfo.FileName = GlobalParams.PathDest + "\\"
                       + GlobalParams.editionName + "\\" + GlobalParams.FolderDB + "\\bin\\pg_ctl.exe";

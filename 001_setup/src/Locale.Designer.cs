@@ -192,6 +192,12 @@ namespace setup {
             }
         }
         
+        internal static string ERR_NOEDITION {
+            get {
+                return ResourceManager.GetString("ERR_NOEDITION", resourceCulture);
+            }
+        }
+        
         internal static string FINISH_IGL1 {
             get {
                 return ResourceManager.GetString("FINISH_IGL1", resourceCulture);

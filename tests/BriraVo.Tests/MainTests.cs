@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using TestsShared;
 using Xunit;
 
 namespace BriraVo.Tests
@@ -12,16 +13,16 @@ namespace BriraVo.Tests
             Main_FormManager.GetInstance().LoadForms();
             Main main = Main_FormManager.GetInstance().main;
             main.Show();
-            Func<string> asked = TestDb.Answer<CloseWarning>(DialogResult.Cancel);
+            Func<string> asked = Ui.Answer<CloseWarning>(DialogResult.Cancel);
             main.Close();
             Assert.Equal(GEN_Locale.CLOSEWARNING_MAIN, asked());
             Assert.True(main.Visible);
 
-            asked = TestDb.Answer<CloseWarning>(DialogResult.Yes);
+            asked = Ui.Answer<CloseWarning>(DialogResult.Yes);
             main.Close();
             Assert.NotNull(asked());
             Assert.False(main.Visible);
-            TestDb.TakeExit();
+            Ui.TakeExit();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using TestsShared;
 using Xunit;
 
 namespace BriraVo.Tests
@@ -12,16 +13,16 @@ namespace BriraVo.Tests
             TestDb.UseTestDatabase();
             MT_Usuarios screen = new MT_Usuarios();
             screen.Show();
-            TestDb.Find<TextBox>(screen, "tx_a1").Text = "Soto";
-            TestDb.Find<ComboBox>(screen, "cb_idioma").SelectedIndex = 1;
+            Ui.Find<TextBox>(screen, "tx_a1").Text = "Soto";
+            Ui.Find<ComboBox>(screen, "cb_idioma").SelectedIndex = 1;
             Assert.Equal("Soto", TestDb.Scalar("select usu_apellido_1 from usu_usuario where usu_id = 1"));
             Assert.Equal("es-CL", TestDb.Scalar("select usu_idioma from usu_usuario where usu_id = 1"));
             screen.Dispose();
 
             screen = new MT_Usuarios();
             screen.Show();
-            Assert.Equal("Soto", TestDb.Find<TextBox>(screen, "tx_a1").Text);
-            Assert.Equal(1, TestDb.Find<ComboBox>(screen, "cb_idioma").SelectedIndex);
+            Assert.Equal("Soto", Ui.Find<TextBox>(screen, "tx_a1").Text);
+            Assert.Equal(1, Ui.Find<ComboBox>(screen, "cb_idioma").SelectedIndex);
             screen.Dispose();
         }
 
@@ -31,15 +32,15 @@ namespace BriraVo.Tests
             TestDb.UseTestDatabase();
             MT_Corp screen = new MT_Corp();
             screen.Show();
-            TestDb.Find<TextBox>(screen, "tx_nombre").Text = "Colegio Azul";
-            TestDb.Find<TextBox>(screen, "tx_direccion").Text = "Calle 1";
-            TestDb.Find<TextBox>(screen, "tx_fono").Text = "555";
+            Ui.Find<TextBox>(screen, "tx_nombre").Text = "Colegio Azul";
+            Ui.Find<TextBox>(screen, "tx_direccion").Text = "Calle 1";
+            Ui.Find<TextBox>(screen, "tx_fono").Text = "555";
             Assert.Equal("Colegio Azul|Calle 1|555", TestDb.Scalar("select concat_ws('|', corp_nombre, corp_direccion, corp_fono) from corp_corporacion where corp_id = 1"));
             screen.Dispose();
 
             screen = new MT_Corp();
             screen.Show();
-            Assert.Equal("Calle 1", TestDb.Find<TextBox>(screen, "tx_direccion").Text);
+            Assert.Equal("Calle 1", Ui.Find<TextBox>(screen, "tx_direccion").Text);
             screen.Dispose();
         }
     }

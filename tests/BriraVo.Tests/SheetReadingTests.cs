@@ -1,4 +1,5 @@
 using System.IO;
+using TestsShared;
 using Xunit;
 
 namespace BriraVo.Tests

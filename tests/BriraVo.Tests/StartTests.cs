@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using TestsShared;
 using Xunit;
 
 namespace BriraVo.Tests
@@ -45,12 +46,12 @@ namespace BriraVo.Tests
             Install(true, 3);
             SplashScreen splash = new SplashScreen();
             splash.Show();
-            Assert.True(TestDb.Pump(() => Main_FormManager.GetInstance().main.Visible));
+            Assert.True(Ui.Pump(() => Main_FormManager.GetInstance().main.Visible));
             Assert.Equal("127.0.0.1", GlobalParams.ip);
             Assert.Equal(Environment.GetEnvironmentVariable("BRIRAVO_TEST_PASS"), GlobalParams.pass);
             Assert.False(GlobalParams.Registered);
             Assert.Equal(27, GlobalParams.DaysRemained);
-            Assert.Equal(GEN_Locale.GEN_PROGEDITION_DEMO, TestDb.Find<Label>(splash, "lb_edition").Text);
+            Assert.Equal(GEN_Locale.GEN_PROGEDITION_DEMO, Ui.Find<Label>(splash, "lb_edition").Text);
             Main_FormManager.GetInstance().main.Hide();
             splash.Dispose();
         }
@@ -59,25 +60,25 @@ namespace BriraVo.Tests
         public void B1_start_with_the_trial_over_shows_PopDemo()
         {
             Install(true, 31);
-            Func<string> popdemo = TestDb.Answer<PopDemo>();
+            Func<string> popdemo = Ui.Answer<PopDemo>();
             SplashScreen splash = new SplashScreen();
             splash.Show();
             Assert.Equal(GEN_Locale.POPDEMO_MAIN, popdemo());
             Assert.Equal(0, GlobalParams.DaysRemained);
             Assert.False(splash.Visible);
-            TestDb.TakeExit();
+            Ui.TakeExit();
         }
 
         [Fact]
         public void B1_start_without_the_install_marks_gives_ERR_INI_02()
         {
             Install(false, 3);
-            Func<string> error = TestDb.Answer<GenError>();
+            Func<string> error = Ui.Answer<GenError>();
             SplashScreen splash = new SplashScreen();
             splash.Show();
             Assert.Equal(GEN_Locale.ERR_INI_02, error());
             Assert.False(splash.Visible);
-            TestDb.TakeExit();
+            Ui.TakeExit();
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Data.Odbc;
-using System.IO;
-using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -9,15 +7,13 @@ using Xunit;
 namespace BriraVo.Tests
 {
     /// <summary>
-    /// The tests' database (BRIRAVO_TEST_* of the README), a registry of the tests' own, and
-    /// helpers to drive the program's forms.
+    /// The tests' database (BRIRAVO_TEST_* of the README) and a registry of the tests' own.
     /// </summary>
     static class TestDb
     {
         static TestDb()
         {
-            string reg = Path.Combine(Path.GetTempPath(), "briravo-tests-registry");
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", reg);
+            TestsShared.Ui.OwnRegistry("briravo-tests");
         }
 
         public static void UseTestDatabase()
@@ -38,67 +34,6 @@ namespace BriraVo.Tests
                 cn.Open();
                 return new OdbcCommand(sql, cn).ExecuteScalar();
             }
-        }
-
-        public static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>
-        /// Pumps the message loop until done() holds or the time runs out.
-        /// </summary>
-        public static bool Pump(Func<bool> done, int ms = 20000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
-        /// <summary>
-        /// Takes the quit that the program's Application.Exit left in the queue, so that the
-        /// next tests' dialogs open.
-        /// </summary>
-        public static void TakeExit()
-        {
-            Form f = new Form();
-            Timer tm = new Timer();
-            tm.Interval = 500;
-            tm.Tick += delegate { f.Close(); };
-            tm.Start();
-            f.ShowDialog();
-            tm.Stop();
-            f.Dispose();
-        }
-
-        /// <summary>
-        /// Answers the first modal dialog of type T that opens with its OK button, and gives the
-        /// text it showed (null if none opened).
-        /// </summary>
-        public static Func<string> Answer<T>(DialogResult result = DialogResult.OK) where T : Form
-        {
-            string seen = null;
-            Timer tm = new Timer();
-            tm.Interval = 100;
-            tm.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is T && f.Visible)
-                    {
-                        seen = Find<Label>(f, "lb_main").Text;
-                        f.DialogResult = result;
-                        tm.Stop();
-                        return;
-                    }
-                }
-            };
-            tm.Start();
-            return () => seen;
         }
     }
 }
