@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DMSoft;
+using setup;
 
 namespace Uninstall
 {
@@ -23,8 +24,8 @@ namespace Uninstall
 			this.Text = Locale.TITLEBAR;
 			lb_title.Text = Locale.FINISH_TITLE;
 			lb_sub.Text = Locale.FINISH_SUB;
-			lb_maintitle.Text = Locale.FINISH_IGL1;
-			lb_main.Text = GlobalParams.AppName + " " + Locale.FINISH_IGL2 + "\r\n" + Locale.FINISH_IGL3;
+			lb_maintitle.Text = Locale.FINISH_UGL1;
+			lb_main.Text = GlobalParams.AppName + " " + Locale.FINISH_UGL2 + "\r\n" + Locale.FINISH_UGL3;
 			bt_cancel.Text = Locale.CANCEL;
 			bt_next.Text = Locale.FINISHBUTTON;
 			bt_back.Text = Locale.BACKBUTTON;
@@ -51,11 +52,16 @@ namespace Uninstall
 
 		/// <summary>
 		/// Closing this last page by any route exits the application, so the hidden earlier wizard
-		/// windows do not keep it running.
+		/// windows do not keep it running. It is hidden first, so the exit's own closing of it does
+		/// not call Exit again.
 		/// </summary>
 		private void Finalizar_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			Application.Exit();
+			if (this.Visible)
+			{
+				this.Visible = false;
+				Application.Exit();
+			}
 		}
 
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DMSoft;
+using setup;
 using System.IO;
 using System.Threading;
 using System.Globalization;
