@@ -125,6 +125,7 @@ namespace BriraVo
             this.bt_print_inst.TabIndex = 5;
             this.bt_print_inst.Text = "button1";
             this.bt_print_inst.UseVisualStyleBackColor = true;
+            this.bt_print_inst.Click += new System.EventHandler(this.bt_print_inst_Click);
             // 
             // lb_noprint
             // 
@@ -181,6 +182,13 @@ namespace BriraVo
             lb_noprint.Text = GF_Wizard.GF_Locale.GF_VISTAPREVIA_NOPRINT;
             bt_print_inst.Text = GF_Wizard.GF_Locale.GF_VISTAPREVIA_PRINTPOP_BT;
 		}
+
+        private void bt_print_inst_Click(object sender, System.EventArgs e)
+        {
+            GF_VistaPrevia_PrintPop f = new GF_VistaPrevia_PrintPop();
+            f.Owner = this;
+            f.ShowDialog();
+        }
 
         private void bt_save_Click(object sender, System.EventArgs e)
         {

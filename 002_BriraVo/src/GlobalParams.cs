@@ -81,6 +81,14 @@ namespace BriraVo
             return code == 1 ? GEN_Locale.LANG_1 : GEN_Locale.LANG_2;
         }
 
+        /// <summary>
+        /// The preu_id of a preference.
+        /// </summary>
+        public static int PrefToID(PreferenceID id)
+        {
+            return (int)id;
+        }
+
         public static string Lang2ID(int code)
         {
             return code == 1 ? "en-US" : "es-CL";

@@ -36,6 +36,13 @@ namespace BriraVo
             Main_FormManager.GetInstance().preferences.BringToFront();
         }
 
+        private void bt_newsheet_Click(object sender, EventArgs e)
+        {
+            GF_FormManager.GetInstance().LoadForms();
+            GF_FormManager.GetInstance().gf_intro.Owner = this;
+            GF_FormManager.GetInstance().gf_intro.Show();
+        }
+
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A hidden window closes without asking, as when Application.Exit runs below.
@@ -74,6 +81,7 @@ namespace BriraVo
             this.bt_newsheet.Size = new Size(240, 60);
             this.bt_newsheet.TabIndex = 0;
             this.bt_newsheet.UseVisualStyleBackColor = true;
+            this.bt_newsheet.Click += new EventHandler(this.bt_newsheet_Click);
             this.bt_reports.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.bt_reports.Location = new Point(40, 120);
             this.bt_reports.Name = "bt_reports";
