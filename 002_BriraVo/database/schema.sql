@@ -36,11 +36,22 @@ create table grp_grupo (
     grp_id serial primary key,
     grp_nombre varchar(200)
 );
+-- Theme and objective of an MTyler form's question, for the reports.
+create table tem_tematica (
+    tem_id serial primary key,
+    tem_nombre varchar(200)
+);
+create table obj_objetivo (
+    obj_id serial primary key,
+    obj_nombre varchar(200)
+);
 create table preg_pregunta (
     preg_id serial primary key,
     usu_id integer references usu_usuario,
     preg_fecha_creacion timestamp,
-    fp_id integer, preg_publica integer, tp_id integer, preg_fijar_pos integer
+    fp_id integer, preg_publica integer, tp_id integer, preg_fijar_pos integer,
+    tem_id integer references tem_tematica,
+    obj_id integer references obj_objetivo
 );
 create table preg_pregunta_frm_formulario (
     preg_id integer not null references preg_pregunta,
@@ -68,6 +79,14 @@ create table pof_pos_opcion_form (
     frm_id integer not null,
     pof_pos integer,
     primary key (op_id, fm_id)
+);
+-- The results of the read sheets: the score of each question on each sheet of a version.
+create table res_resultado (
+    fm_id integer not null references fm_forma,
+    preg_id integer not null references preg_pregunta,
+    res_hoja integer not null,
+    res_puntaje numeric not null,
+    primary key (fm_id, preg_id, res_hoja)
 );
 
 insert into usu_usuario (usu_id, usu_nombre_1, usu_idioma, usu_sexo) values (1, 'Admin', 'en-US', 'M');

@@ -43,6 +43,13 @@ namespace BriraVo
             GF_FormManager.GetInstance().gf_intro.Show();
         }
 
+        private void bt_reports_Click(object sender, EventArgs e)
+        {
+            CR_Wizard.CR_FormManager.GetInstance().LoadForms();
+            CR_Wizard.CR_FormManager.GetInstance().cr_selform.Owner = this;
+            CR_Wizard.CR_FormManager.GetInstance().cr_selform.Show();
+        }
+
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A hidden window closes without asking, as when Application.Exit runs below.
@@ -88,6 +95,7 @@ namespace BriraVo
             this.bt_reports.Size = new Size(240, 60);
             this.bt_reports.TabIndex = 1;
             this.bt_reports.UseVisualStyleBackColor = true;
+            this.bt_reports.Click += new EventHandler(this.bt_reports_Click);
             this.bt_pref.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.bt_pref.Location = new Point(40, 200);
             this.bt_pref.Name = "bt_pref";

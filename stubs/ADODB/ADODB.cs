@@ -104,13 +104,18 @@ namespace ADODB
             using (OdbcCommand cmd = ((Connection)ActiveConnection).NewCommand((string)Source))
             using (OdbcDataReader reader = cmd.ExecuteReader())
             {
-                for (int i = 0; i < reader.FieldCount; i++) Names.Add(reader.GetName(i));
-                while (reader.Read())
-                {
-                    object[] row = new object[reader.FieldCount];
-                    reader.GetValues(row);
-                    Rows.Add(row);
-                }
+                Fill(reader);
+            }
+        }
+
+        internal void Fill(OdbcDataReader reader)
+        {
+            for (int i = 0; i < reader.FieldCount; i++) Names.Add(reader.GetName(i));
+            while (reader.Read())
+            {
+                object[] row = new object[reader.FieldCount];
+                reader.GetValues(row);
+                Rows.Add(row);
             }
         }
 
@@ -158,14 +163,23 @@ namespace ADODB
             return new Parameter { Value = Value };
         }
 
+        /// <summary>
+        /// Runs the command with its parameters; the rows it gives, if any, come back as a
+        /// recordset.
+        /// </summary>
         public Recordset Execute(out object RecordsAffected, ref object Parameters, int Options)
         {
+            Recordset rs = new Recordset();
             using (OdbcCommand cmd = ActiveConnection.NewCommand(CommandText))
             {
                 foreach (Parameter p in this.Parameters.Items) cmd.Parameters.AddWithValue("", p.Value ?? DBNull.Value);
-                RecordsAffected = cmd.ExecuteNonQuery();
+                using (OdbcDataReader reader = cmd.ExecuteReader())
+                {
+                    rs.Fill(reader);
+                    RecordsAffected = reader.RecordsAffected;
+                }
             }
-            return null;
+            return rs;
         }
     }
 

@@ -10,6 +10,7 @@ namespace BriraVo.Tests
         [Fact]
         public void B2_closing_the_main_window_asks_CloseWarning_and_No_keeps_it()
         {
+            Ui.HideAll();
             Main_FormManager.GetInstance().LoadForms();
             Main main = Main_FormManager.GetInstance().main;
             main.Show();

@@ -18,6 +18,7 @@ namespace BriraVo.Tests
 
         public static void UseTestDatabase()
         {
+            TestsShared.Ui.HideAll();
             GlobalParams.ODBCDriver = "PostgreSQL Unicode";
             GlobalParams.ip = "127.0.0.1";
             GlobalParams.DBPort = Environment.GetEnvironmentVariable("BRIRAVO_TEST_PORT");

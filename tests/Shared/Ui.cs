@@ -18,6 +18,18 @@ namespace TestsShared
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), name + "-registry"));
         }
 
+        /// <summary>
+        /// Hides the forms that an earlier test left on screen: a test's Application.Exit would
+        /// otherwise make them ask CloseWarning.
+        /// </summary>
+        public static void HideAll()
+        {
+            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+            {
+                f.Hide();
+            }
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];

@@ -28,7 +28,7 @@ namespace Uninstall.Tests
             string pgctl = Path.Combine(ed, "pgsql", "bin", "pg_ctl.exe");
             File.WriteAllText(pgctl, "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(root, "pg_ctl.args") + "\"\n");
             System.Diagnostics.Process.Start("chmod", "+x \"" + pgctl + "\"").WaitForExit();
-            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Hide();
+            Ui.HideAll();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             GlobalParams.editionID = 0;
             GlobalParams.PathDest = Path.Combine(ed, "Uninstall") + "\\..";

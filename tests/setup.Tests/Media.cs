@@ -38,11 +38,7 @@ namespace setup.Tests
             Directory.CreateDirectory(Path.Combine(Dir, "pgsql"));
             Run("cp", "-r \"" + Path.Combine(Repo, "stubs", "pgsql", "bin") + "\" \"" + Path.Combine(Dir, "pgsql") + "\"");
             File.Copy(Path.Combine(Repo, "002_BriraVo", "database", "schema.sql"), Path.Combine(Dir, "pgsql", "schema.sql"));
-            // Pages left on screen by an earlier test would ask CloseWarning when a test exits.
-            foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
-            {
-                f.Hide();
-            }
+            Ui.HideAll();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             GlobalParams.AppPath = Dir;
             GlobalParams.editionID = 0;
