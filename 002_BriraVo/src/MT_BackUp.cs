@@ -192,9 +192,9 @@ namespace BriraVo
 								
 				psi1.CreateNoWindow=false;
 				psi1.UseShellExecute =true;
-				psi1.FileName = _C2FILE;
+				psi1.FileName = "cmd.exe";
 				psi1.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-				psi1.Arguments ="";
+				psi1.Arguments ="/c \"" + _C2FILE + "\"";
 				try
 				{
 					System.Diagnostics.Process psi = System.Diagnostics.Process.Start(psi1); 
@@ -279,10 +279,10 @@ namespace BriraVo
 								
 			psi1.CreateNoWindow=false;
 			psi1.UseShellExecute =true;
-			psi1.FileName = _C2FILE;
+			psi1.FileName = "cmd.exe";
 			// Unlike the backup, this console window is visible.
 			psi1.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-			psi1.Arguments ="";
+			psi1.Arguments ="/c \"" + _C2FILE + "\"";
 			try
 			{
 				System.Diagnostics.Process psi = System.Diagnostics.Process.Start(psi1); 

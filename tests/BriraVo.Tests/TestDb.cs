@@ -16,9 +16,18 @@ namespace BriraVo.Tests
             TestsShared.Ui.OwnRegistry("briravo-tests");
         }
 
+        /// <summary>
+        /// Points the program at the tests' database, with no form of an earlier test left on
+        /// screen.
+        /// </summary>
         public static void UseTestDatabase()
         {
             TestsShared.Ui.HideAll();
+            Params();
+        }
+
+        private static void Params()
+        {
             GlobalParams.ODBCDriver = "PostgreSQL Unicode";
             GlobalParams.ip = "127.0.0.1";
             GlobalParams.DBPort = Environment.GetEnvironmentVariable("BRIRAVO_TEST_PORT");
@@ -29,7 +38,7 @@ namespace BriraVo.Tests
 
         public static object Scalar(string sql)
         {
-            UseTestDatabase();
+            Params();
             using (OdbcConnection cn = new OdbcConnection(GlobalParams.ConnStr))
             {
                 cn.Open();

@@ -66,23 +66,27 @@ namespace TestsShared
         }
 
         /// <summary>
-        /// Answers the first modal dialog of type T that opens with result, and gives the text of
-        /// its lb_main (null if none opened).
+        /// Answers the first count modal dialogs of type T that open with result, and gives the
+        /// texts of their lb_main, joined by "|" (null if none opened).
         /// </summary>
-        public static Func<string> Answer<T>(DialogResult result = DialogResult.OK) where T : Form
+        public static Func<string> Answer<T>(DialogResult result = DialogResult.OK, int count = 1) where T : Form
         {
             string seen = null;
+            Form answered = null;
             Timer tm = new Timer();
             tm.Interval = 100;
             tm.Tick += delegate
             {
+                // The dialog just answered is not answered again while it is still closing.
+                if (answered != null && answered.Visible) return;
                 foreach (Form f in Application.OpenForms)
                 {
                     if (f is T && f.Visible)
                     {
-                        seen = Find<Label>(f, "lb_main").Text;
+                        seen = (seen == null ? "" : seen + "|") + Find<Label>(f, "lb_main").Text;
                         f.DialogResult = result;
-                        tm.Stop();
+                        answered = f;
+                        if (--count == 0) tm.Stop();
                         return;
                     }
                 }
