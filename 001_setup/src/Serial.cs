@@ -8,14 +8,9 @@ namespace setup
     /// The serial number, which Instalar writes into config.xml. The wizard reaches this page
     /// only going back.
     /// </summary>
-    public class Serial : Form
+    public class Serial : WizardPage
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Button bt_next;
-        private System.Windows.Forms.Button bt_back;
-        private System.Windows.Forms.Button bt_cancel;
-        private System.Windows.Forms.Label lb_title;
-        private System.Windows.Forms.Label lb_sub;
         private System.Windows.Forms.Label lb_key;
         public System.Windows.Forms.TextBox tb_serial;
         private System.Windows.Forms.Label lb_trial;
@@ -31,37 +26,6 @@ namespace setup
             this.lb_sub.Text = Locale.SERIAL_SUB;
             this.lb_key.Text = Locale.SERIAL_KEY;
             this.lb_trial.Text = Locale.SERIAL_TRIALMODE_MAIN;
-            this.Text = Locale.TITLEBAR;
-            this.bt_cancel.Text = Locale.CANCEL;
-            this.bt_next.Text = Locale.NEXTBUTTON;
-            this.bt_back.Text = Locale.BACKBUTTON;
-        }
-
-        /// <summary>
-        /// Close raises FormClosing, so Cancel gets the same confirmation as the title-bar close
-        /// button.
-        /// </summary>
-        private void bt_cancel_Click(object sender, EventArgs e)
-        {
-            base.Close();
-        }
-
-        private void bt_next_Click(object sender, EventArgs e)
-        {
-            FormManager.GetInstance().GetNext(this);
-        }
-
-        private void bt_back_Click(object sender, EventArgs e)
-        {
-            FormManager.GetInstance().GetBack(this);
-        }
-
-        private void Serial_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (base.Visible)
-            {
-                e.Cancel = FormManager.GetInstance().CloseWarning(this);
-            }
         }
 
         protected override void Dispose(bool disposing)
@@ -75,91 +39,34 @@ namespace setup
 
         private void InitializeComponent()
         {
-            this.bt_next = new System.Windows.Forms.Button();
-            this.bt_back = new System.Windows.Forms.Button();
-            this.bt_cancel = new System.Windows.Forms.Button();
-            this.lb_title = new System.Windows.Forms.Label();
-            this.lb_sub = new System.Windows.Forms.Label();
             this.lb_key = new System.Windows.Forms.Label();
             this.tb_serial = new System.Windows.Forms.TextBox();
             this.lb_trial = new System.Windows.Forms.Label();
             base.SuspendLayout();
-            this.bt_next.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.bt_next.Location = new Point(0x17f, 0x1bc);
-            this.bt_next.Name = "bt_next";
-            this.bt_next.Size = new Size(0x7b, 50);
-            this.bt_next.TabIndex = 0;
-            this.bt_next.Text = "button1";
-            this.bt_next.UseVisualStyleBackColor = true;
-            this.bt_next.Click += new EventHandler(this.bt_next_Click);
-            this.bt_back.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.bt_back.Location = new Point(0xfe, 0x1bc);
-            this.bt_back.Name = "bt_back";
-            this.bt_back.Size = new Size(0x7b, 50);
-            this.bt_back.TabIndex = 1;
-            this.bt_back.Text = "button1";
-            this.bt_back.UseVisualStyleBackColor = true;
-            this.bt_back.Click += new EventHandler(this.bt_back_Click);
-            this.bt_cancel.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.bt_cancel.Location = new Point(0x215, 0x1bc);
-            this.bt_cancel.Name = "bt_cancel";
-            this.bt_cancel.Size = new Size(0x7b, 50);
-            this.bt_cancel.TabIndex = 2;
-            this.bt_cancel.Text = "button1";
-            this.bt_cancel.UseVisualStyleBackColor = true;
-            this.bt_cancel.Click += new EventHandler(this.bt_cancel_Click);
-            this.lb_title.BackColor = Color.FromArgb(0xfd, 0xfd, 0xff);
-            this.lb_title.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.lb_title.Location = new Point(0x1d, 0x15);
-            this.lb_title.Name = "lb_title";
-            this.lb_title.Size = new Size(0x261, 0x17);
-            this.lb_title.TabIndex = 3;
-            this.lb_title.Text = "label1";
-            this.lb_sub.BackColor = Color.FromArgb(0xfd, 0xfd, 0xff);
-            this.lb_sub.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lb_sub.Location = new Point(0x2f, 0x35);
-            this.lb_sub.Name = "lb_sub";
-            this.lb_sub.Size = new Size(0x24f, 0x17);
-            this.lb_sub.TabIndex = 4;
-            this.lb_sub.Text = "label1";
             this.lb_key.BackColor = Color.FromArgb(0xe3, 0xe5, 0xe4);
             this.lb_key.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lb_key.Location = new Point(52, 144);
             this.lb_key.Name = "lb_key";
             this.lb_key.Size = new Size(180, 24);
-            this.lb_key.TabIndex = 3;
+            this.lb_key.TabIndex = 5;
             this.lb_key.Text = "label1";
             this.tb_serial.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.tb_serial.Location = new Point(240, 144);
             this.tb_serial.Name = "tb_serial";
             this.tb_serial.Size = new Size(400, 24);
-            this.tb_serial.TabIndex = 4;
+            this.tb_serial.TabIndex = 6;
             this.lb_trial.BackColor = Color.FromArgb(0xe3, 0xe5, 0xe4);
             this.lb_trial.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lb_trial.Location = new Point(52, 208);
             this.lb_trial.Name = "lb_trial";
             this.lb_trial.Size = new Size(588, 64);
-            this.lb_trial.TabIndex = 5;
+            this.lb_trial.TabIndex = 7;
             this.lb_trial.Text = "label1";
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = Properties.Resources.fondo_inst;
-            this.ClientSize = new Size(0x29c, 0x1fa);
             base.Controls.Add(this.lb_trial);
             base.Controls.Add(this.tb_serial);
             base.Controls.Add(this.lb_key);
-            base.Controls.Add(this.lb_sub);
-            base.Controls.Add(this.lb_title);
-            base.Controls.Add(this.bt_cancel);
-            base.Controls.Add(this.bt_back);
-            base.Controls.Add(this.bt_next);
-            base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
             base.Name = "Serial";
-            base.StartPosition = FormStartPosition.Manual;
             base.Load += new EventHandler(this.Serial_Load);
-            base.FormClosing += new FormClosingEventHandler(this.Serial_FormClosing);
             base.ResumeLayout(false);
         }
     }
