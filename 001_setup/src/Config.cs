@@ -132,6 +132,8 @@ namespace setup
             base.Controls.Add(this.lb_port);
             base.Controls.Add(this.tb_server);
             base.Controls.Add(this.lb_server);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.Name = "Config";
             base.Load += new EventHandler(this.Config_Load);
             base.ResumeLayout(false);

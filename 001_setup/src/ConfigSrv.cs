@@ -138,6 +138,8 @@ namespace setup
             base.Controls.Add(this.lb_reppass);
             base.Controls.Add(this.tb_pass);
             base.Controls.Add(this.lb_pass);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.Name = "ConfigSrv";
             base.Load += new EventHandler(this.ConfigSrv_Load);
             base.ResumeLayout(false);

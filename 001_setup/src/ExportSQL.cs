@@ -94,6 +94,8 @@ namespace setup
             base.Controls.Add(this.bt_browse);
             base.Controls.Add(this.tb_path);
             base.Controls.Add(this.lb_path);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.Name = "ExportSQL";
             base.Load += new EventHandler(this.ExportSQL_Load);
             base.ResumeLayout(false);

@@ -68,6 +68,8 @@ namespace setup
             base.Controls.Add(this.lb_lower);
             base.Controls.Add(this.lb_main);
             base.Controls.Add(this.lb_maintitle);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.Name = "Intro";
             base.Load += new EventHandler(this.Intro_Load);
             base.ResumeLayout(false);

@@ -91,6 +91,8 @@ namespace setup
             base.Controls.Add(this.lb_agree);
             base.Controls.Add(this.ck_acepto);
             base.Controls.Add(this.tb_licence);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.Name = "Licencia";
             base.Load += new EventHandler(this.Licencia_Load);
             base.ResumeLayout(false);

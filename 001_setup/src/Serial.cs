@@ -65,6 +65,8 @@ namespace setup
             base.Controls.Add(this.lb_trial);
             base.Controls.Add(this.tb_serial);
             base.Controls.Add(this.lb_key);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.Name = "Serial";
             base.Load += new EventHandler(this.Serial_Load);
             base.ResumeLayout(false);

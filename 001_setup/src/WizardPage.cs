@@ -7,7 +7,8 @@ namespace setup
     /// <summary>
     /// What the wizard pages Intro, Licencia, Serial, Config, ConfigSrv and ExportSQL share, in
     /// the shape of Opciones: the Back, Next and Cancel buttons, title and subtitle, background,
-    /// and closing through FormManager.CloseWarning.
+    /// and closing through FormManager.CloseWarning. Each page sets the autoscaling once its own
+    /// controls are there, so that they are scaled with these.
     /// </summary>
     public class WizardPage : Form
     {
@@ -111,8 +112,6 @@ namespace setup
             this.lb_sub.Size = new Size(0x24f, 0x17);
             this.lb_sub.TabIndex = 4;
             this.lb_sub.Text = "label1";
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = Properties.Resources.fondo_inst;
             this.ClientSize = new Size(0x29c, 0x1fa);
             base.Controls.Add(this.lb_sub);
