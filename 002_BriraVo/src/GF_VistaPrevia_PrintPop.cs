@@ -6,7 +6,7 @@ namespace BriraVo
 {
     /// <summary>
     /// How to print the answer sheet. Its box turns these instructions off for this user (the
-    /// HOWTO_POPUP row of preu_preferencias_usuario_usu_usuario, which create_form_document reads).
+    /// HOWTO_POPUP row of preu_preferencias_usuario_usu_usuario, which show_print_inst reads).
     /// </summary>
     public class GF_VistaPrevia_PrintPop : Form
     {

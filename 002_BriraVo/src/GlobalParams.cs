@@ -55,10 +55,13 @@ namespace BriraVo
             get
             {
                 Connection cn = new Connection();
-                Recordset rs = new Recordset();
+                Command cmd = new Command();
+                object recs = Type.Missing;
                 cn.Open(ConnStr, null, null, 0);
-                rs.Open("select concat_ws(' ', usu_nombre_1, usu_nombre_2, usu_apellido_1, usu_apellido_2) from usu_usuario where usu_id = " + UserID,
-                    cn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockOptimistic, -1);
+                cmd.ActiveConnection = cn;
+                cmd.CommandText = "select concat_ws(' ', usu_nombre_1, usu_nombre_2, usu_apellido_1, usu_apellido_2) from usu_usuario where usu_id = ?";
+                cmd.Parameters.Append(cmd.CreateParameter("usu", DataTypeEnum.adInteger, ParameterDirectionEnum.adParamInput, 4, UserID));
+                Recordset rs = cmd.Execute(out recs, ref recs, 0);
                 string name = rs.EOF ? "" : rs.Fields[0].Value.ToString();
                 rs.Close();
                 cn.Close();

@@ -101,18 +101,21 @@ namespace BriraVo.Tests
         }
 
         [Fact]
-        public void B7_column_sort_compares_numbers_as_numbers_and_text_as_text()
+        public void B7_a_click_on_the_average_column_sorts_the_questions_by_number_then_reverses()
         {
-            ListViewItem nine = new ListViewItem(new[] { "9", "9" });
-            ListViewItem ten = new ListViewItem(new[] { "10", "10" });
-            ListViewColumnSort sorter = new ListViewColumnSort(1);
-            sorter.CompararPor = ListViewColumnSort.TipoCompare.Numero;
-            Assert.True(sorter.Compare(nine, ten) < 0);
-            sorter.Sorting = SortOrder.Descending;
-            Assert.True(sorter.Compare(nine, ten) > 0);
-            sorter = new ListViewColumnSort(0);
-            sorter.CompararPor = ListViewColumnSort.TipoCompare.Cadena;
-            Assert.True(sorter.Compare(nine, ten) > 0);
+            TestDb.UseTestDatabase();
+            long[] qs;
+            long frm = StoredResults(2, out qs);
+            // q2 averages (9 + 13) / 2 = 11, which sorts after 3 and 6 as a number, not as text.
+            TestDb.Scalar("insert into res_resultado select min(fm_id), " + qs[1] + ", 2, 13 from fm_forma where frm_id = " + frm);
+            CR_Histo histo = Report(frm);
+            ListView lv = Ui.Find<ListView>(histo, "lvw_form");
+            System.Reflection.MethodInfo click = typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            click.Invoke(lv, new object[] { new ColumnClickEventArgs(1) });
+            Assert.Equal("1=3;3=6;2=11;", Rows(histo));
+            click.Invoke(lv, new object[] { new ColumnClickEventArgs(1) });
+            Assert.Equal("2=11;3=6;1=3;", Rows(histo));
+            CR_FormManager.GetInstance().CloseWizard(histo);
         }
     }
 }

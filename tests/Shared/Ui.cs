@@ -11,11 +11,14 @@ namespace TestsShared
     static class Ui
     {
         /// <summary>
-        /// A registry of the tests' own (HKLM included), set before the first registry call.
+        /// A registry of the tests' own (HKLM included), set before the first registry call; each
+        /// run starts it empty.
         /// </summary>
         public static void OwnRegistry(string name)
         {
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), name + "-registry"));
+            string dir = Path.Combine(Path.GetTempPath(), name + "-registry");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", dir);
         }
 
         /// <summary>
