@@ -23,7 +23,11 @@ namespace setup
         {
             foreach (Process clsProcess in Process.GetProcesses())
             {
-                if (clsProcess.ProcessName.StartsWith(name))
+                // A process that has exited since the list was taken has no name to read.
+                string processName;
+                try { processName = clsProcess.ProcessName; }
+                catch (InvalidOperationException) { continue; }
+                if (processName.StartsWith(name))
                 {
                     try
                     {

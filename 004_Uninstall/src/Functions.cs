@@ -32,7 +32,11 @@ namespace Uninstall
 			string dest = Path.GetFullPath(GlobalParams.PathDest);
 			foreach (Process process in Process.GetProcesses())
 			{
-				if (process.ProcessName.StartsWith(Path.GetFileNameWithoutExtension(GlobalParams.ExeName)))
+				// A process that has exited since the list was taken has no name to read.
+				string processName;
+				try { processName = process.ProcessName; }
+				catch (InvalidOperationException) { continue; }
+				if (processName.StartsWith(Path.GetFileNameWithoutExtension(GlobalParams.ExeName)))
 				{
 					try { process.Kill(); }
 					catch { }
