@@ -25,7 +25,9 @@ namespace UninstallLauncher
             }
 
             CopyAllFiles(Environment.CurrentDirectory + @"", ASMDEST);
-            Execute(ASMDEST + "\\" + "Uninstaller.exe", "\"" + Environment.CurrentDirectory + @"\..""", ASMDEST + "" + @"");
+            // The full path names the copy as the system spells it, so the runtime also finds
+            // Uninstaller.exe.config beside it.
+            Execute(Path.GetFullPath(ASMDEST + "\\" + "Uninstaller.exe"), "\"" + Environment.CurrentDirectory + @"\..""", ASMDEST + "" + @"");
             Environment.Exit(0);
         }
 
@@ -33,8 +35,9 @@ namespace UninstallLauncher
         public static Boolean CopyAllFiles(String sourceFolder, String destinationFolder)
         {
             bool success = false;
-            SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            NTAccount acc = everyone.Translate(typeof(NTAccount)) as NTAccount;
+            // Full control goes to the account that runs the launcher, not to every account: no
+            // other user may replace the uninstaller that is started from the copy.
+            NTAccount acc = new NTAccount(Environment.UserDomainName, Environment.UserName);
             string accountName = acc.ToString();
 
             //Now Create all of the directories
