@@ -70,6 +70,7 @@ namespace setup
                 war.lb_main.Text = Locale.ERR_NOEDITION;
                 war.Owner = this;
                 war.ShowDialog(this);
+                war.Dispose();
                 return;
             }
             GlobalParams.Lang = cb_lang.SelectedIndex == 1 ? "es-CL" : "en-US";

@@ -139,6 +139,7 @@ namespace Uninstall
 				
 				war.Owner = this;
 				war.ShowDialog(this);
+				war.Dispose();
 				return;
 			}
 			CboxID vitem = cb_lang.SelectedItem as CboxID;
