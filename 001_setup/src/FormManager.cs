@@ -310,8 +310,7 @@ namespace setup
                     frm.Hide();
                 }
             }
-            // GetNext never moves to serial, so this step only runs when the form is reached going
-            // backwards.
+            // Neither GetNext nor GetBack moves to serial, so this step is not reached.
             if (frm == serial)
             {
                 licencia.Left = frm.Left;
@@ -319,13 +318,13 @@ namespace setup
                 licencia.Show();
                 frm.Hide();
             }
-            // Going back from these screens shows serial, and going back from serial leads to
-            // licencia.
+            // Going back from these screens shows licencia, the last page before them whose Back
+            // is enabled (instalar's stays off); its Next leads on again.
             if (frm == exportsql || frm == configsrv || frm == config)
             {
-                serial.Left = frm.Left;
-                serial.Top = frm.Top;
-                serial.Show();
+                licencia.Left = frm.Left;
+                licencia.Top = frm.Top;
+                licencia.Show();
                 frm.Hide();
             }
         }

@@ -45,10 +45,6 @@ namespace setup
 
         private void bt_cancel_Click(object sender, EventArgs e)
         {
-            // The worker is stopped before the form closes so it no longer updates controls on a
-            // closing form.
-            if (ac != null)
-                ac.Abort();
             Close();
         }
         private void bt_next_Click(object sender, EventArgs e)
@@ -63,14 +59,21 @@ namespace setup
 
         /// <summary>
         /// While the form is shown, FormManager.CloseWarning decides whether closing is cancelled.
+        /// The worker is stopped only once the close goes ahead, so it no longer updates controls
+        /// on a closing form; when the user stays, the install goes on. The wizard does not move
+        /// on while the question is open.
         /// </summary>
         private void Instalar_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.Visible)
             {
+                bool ticking = tm != null && tm.Enabled;
+                if (ticking) tm.Enabled = false;
                 e.Cancel = FormManager.GetInstance().CloseWarning(this);
+                if (ticking && e.Cancel) tm.Enabled = true;
             }
-
+            if (!e.Cancel && ac != null)
+                ac.Abort();
         }
 
         #endregion buttons
@@ -384,6 +387,13 @@ namespace setup
             Functions.TSReg(GlobalParams.editionID, GlobalParams.Registered);
                         
 
+            // The serial is read on the UI thread, as the controls above are written there.
+            string serial = "";
+            FormManager.GetInstance().instalar.Invoke(new MethodInvoker(delegate
+            {
+                serial = FormManager.GetInstance().serial.tb_serial.Text.Trim();
+            }));
+
             // Set config, psqlodbc data source (encrypt sensible strings user & pass)
             Functions.SetConfig(GlobalParams.PGSQLODBCNAME, GlobalParams.pgsql_Host,
                 GlobalParams.pgsql_Port,GlobalParams.pgsql_dbname,
@@ -392,7 +402,7 @@ namespace setup
                     
                 Functions.EncryptString
                 (GlobalParams.pgsql_pass, GlobalParams.EncKey), GlobalParams.Lang,
-                FormManager.GetInstance().serial.tb_serial.Text.Trim()
+                serial
                 );
 
             // write licence

@@ -5,8 +5,8 @@ namespace setup
     using System.Windows.Forms;
 
     /// <summary>
-    /// The serial number, which Instalar writes into config.xml. The wizard reaches this page
-    /// only going back.
+    /// The serial number, which Instalar writes into config.xml. The wizard does not show this
+    /// page.
     /// </summary>
     public class Serial : WizardPage
     {

@@ -65,8 +65,10 @@ namespace setup.Tests
             FM.GetNext(FM.licencia);
             Assert.True(FM.exportsql.Visible);
             FM.GetBack(FM.exportsql);
-            Assert.True(FM.serial.Visible);
-            FM.GetBack(FM.serial);
+            Assert.True(FM.licencia.Visible);
+            FM.GetNext(FM.licencia);
+            Assert.True(FM.exportsql.Visible);
+            FM.GetBack(FM.exportsql);
             FM.GetBack(FM.licencia);
             Assert.True(FM.opciones.Visible);
             FM.GetBack(FM.opciones);
@@ -133,6 +135,10 @@ namespace setup.Tests
             FM.GetNext(FM.intro);
             FM.licencia.ck_acepto.Checked = true;
             Click(FM.licencia, "bt_next");
+            // Cancel while it works, then No: the install goes on.
+            Func<string> asked = Ui.Answer<CloseWarning>(DialogResult.No);
+            Click(FM.instalar, "bt_cancel");
+            Assert.NotNull(asked());
             Assert.True(Ui.Pump(() => FM.finalizar.Visible, 60000));
             Assert.Equal(100, FM.instalar.pb_bar.Value);
 
