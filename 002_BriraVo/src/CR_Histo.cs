@@ -181,6 +181,8 @@ namespace BriraVo
             
             foreach (ListViewItem item in lvw_form.Items)
             {
+                // A question with no position row on this version shows 0.
+                Pos = 0;
                 SQLQUERY = "Select fpf_pos from fm_forma_preg_pregunta_frm_formulario ";
                 SQLQUERY += "where frm_id = " + CR_FormManager.GetInstance().cr_selform.frm.Id.ToString() + " ";
                 SQLQUERY += "and fm_id = " + FMID.ToString() + " ";
@@ -243,14 +245,15 @@ namespace BriraVo
         private void cb_tipo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The version picker and its label are enabled only for the question view, the only
-            // view numbered by sheet position.
+            // view numbered by sheet position. The picker stays off for BriraVo's own forms, as
+            // SetOptions leaves it.
             lb_sortby.Enabled = false;
             cb_fm.Enabled = false;
             CboxID oCb = (CboxID)cb_tipo.SelectedItem;
             if (oCb.Value == (long)TipoHistograma.Pregunta)
             {
                 lb_sortby.Enabled = true;
-                cb_fm.Enabled = true;
+                cb_fm.Enabled = CR_FormManager.GetInstance().cr_selform.frm.Modo != InfoPregunta.Tipo.BriraVo;
             }
             GenHisto(oCb.Value);
         }

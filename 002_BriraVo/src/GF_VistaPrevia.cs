@@ -261,9 +261,9 @@ namespace BriraVo
         {
             System.IO.TextWriter rf;
             string fname = "";
-            // The path is relative, so it resolves against the process's current directory.
-            // create_data_dir builds its folders under GlobalParams.AppPath instead.
-            fname = fname + @".\data\" + Convert.ToString(fm_id) + @"\pre\answer_sheet.txt";
+            // The file goes in the folder that create_data_dir builds under GlobalParams.AppPath,
+            // where answer_sheet.exe, run from there, reads it.
+            fname = fname + GlobalParams.AppPath + @"\data\" + Convert.ToString(fm_id) + @"\pre\answer_sheet.txt";
             // The file is written in Windows-1252. Characters outside that code page are replaced
             // when written.
             rf = new System.IO.StreamWriter(fname, false, System.Text.Encoding.GetEncoding(1252));
@@ -597,6 +597,7 @@ namespace BriraVo
             }
 
             this.BringToFront();
+            f.Dispose();
 
   
 

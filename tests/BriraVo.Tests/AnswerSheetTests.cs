@@ -58,6 +58,13 @@ namespace BriraVo.Tests
             Assert.Contains("Examen B6", lines);
             Assert.Equal(new[] { "2", "1", "4", "3" }, new[] { lines[lines.Length - 4], lines[lines.Length - 3], lines[lines.Length - 2], lines[lines.Length - 1] });
             Assert.Contains("(Examen B6) '", File.ReadAllText(Path.Combine(pre, "answer_sheet.pdf")));
+
+            // The data file goes in the program's folder whatever the current folder.
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Ui.Answer<GF_VistaPrevia_PrintPop>();
+            Ui.Find<Button>(fm.gf_vistaprevia, "bt_back").PerformClick();
+            Ui.Find<Button>(fm.gf_list_og, "bt_next").PerformClick();
+            Assert.True(File.Exists(Path.Combine(GlobalParams.AppPath, "data", fm.fm_id.ToString(), "pre", "answer_sheet.txt")));
             fm.CloseWizard(fm.gf_vistaprevia);
         }
 

@@ -75,6 +75,8 @@ namespace BriraVo.Tests
             ComboBox tipo = Ui.Find<ComboBox>(histo, "cb_tipo");
             Assert.Equal(2, tipo.Items.Count);
             Assert.Equal("2=9;3=6;1=3;", Rows(histo));
+            // BriraVo's own forms keep the version picker off.
+            Assert.False(Ui.Find<ComboBox>(histo, "cb_fm").Enabled);
 
             Ui.Find<ComboBox>(histo, "cb_fm").SelectedIndex = 1;
             Assert.Equal("1=9;2=6;3=3;", Rows(histo));
@@ -93,6 +95,7 @@ namespace BriraVo.Tests
             CR_Histo histo = Report(StoredResults(1, out qs));
             ComboBox tipo = Ui.Find<ComboBox>(histo, "cb_tipo");
             Assert.Equal(4, tipo.Items.Count);
+            Assert.True(Ui.Find<ComboBox>(histo, "cb_fm").Enabled);
             tipo.SelectedIndex = 2;
             Assert.Equal("Algebra=5.25;", Rows(histo));
             tipo.SelectedIndex = 3;
