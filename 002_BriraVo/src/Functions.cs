@@ -456,23 +456,23 @@ namespace BriraVo
             string APP_PATH = GlobalParams.AppPath+"\\";
             bool deco;
            deco = ExtractToFile("reports.exe", APP_PATH+"reports.exe");
-           Properties.Resources.bar_mipmaps.Save("bar_mipmaps.bmp");
-           Properties.Resources.bg0.Save("bg0.bmp");
-           Properties.Resources.bg1.Save("bg1.bmp");
+           Properties.Resources.bar_mipmaps.Save(Path.Combine(GlobalParams.AppPath, "bar_mipmaps.bmp"));
+           Properties.Resources.bg0.Save(Path.Combine(GlobalParams.AppPath, "bg0.bmp"));
+           Properties.Resources.bg1.Save(Path.Combine(GlobalParams.AppPath, "bg1.bmp"));
    
 
             //Archivos Para Answer_Scan
             deco = ExtractToFile("answer_scan.exe", APP_PATH + "answer_scan.exe");
-            Properties.Resources.omr_bub_fill_sl.Save("omr_bub_fill_sl.bmp");
-            Properties.Resources.omr_bub_fill_us.Save("omr_bub_fill_us.bmp");
-            Properties.Resources.omr_inf_sl.Save("omr_inf_sl.bmp");
-            Properties.Resources.omr_inf_us.Save("omr_inf_us.bmp");
-            Properties.Resources.omr_int_sl.Save("omr_int_sl.bmp");
-            Properties.Resources.omr_int_us.Save("omr_int_us.bmp");
-            Properties.Resources.omr_lat_sl.Save("omr_lat_sl.bmp");
-            Properties.Resources.omr_lat_us.Save("omr_lat_us.bmp");
-            Properties.Resources.omr_upper_sl.Save("omr_upper_sl.bmp");
-            Properties.Resources.omr_upper_us.Save("omr_upper_us.bmp");
+            Properties.Resources.omr_bub_fill_sl.Save(Path.Combine(GlobalParams.AppPath, "omr_bub_fill_sl.bmp"));
+            Properties.Resources.omr_bub_fill_us.Save(Path.Combine(GlobalParams.AppPath, "omr_bub_fill_us.bmp"));
+            Properties.Resources.omr_inf_sl.Save(Path.Combine(GlobalParams.AppPath, "omr_inf_sl.bmp"));
+            Properties.Resources.omr_inf_us.Save(Path.Combine(GlobalParams.AppPath, "omr_inf_us.bmp"));
+            Properties.Resources.omr_int_sl.Save(Path.Combine(GlobalParams.AppPath, "omr_int_sl.bmp"));
+            Properties.Resources.omr_int_us.Save(Path.Combine(GlobalParams.AppPath, "omr_int_us.bmp"));
+            Properties.Resources.omr_lat_sl.Save(Path.Combine(GlobalParams.AppPath, "omr_lat_sl.bmp"));
+            Properties.Resources.omr_lat_us.Save(Path.Combine(GlobalParams.AppPath, "omr_lat_us.bmp"));
+            Properties.Resources.omr_upper_sl.Save(Path.Combine(GlobalParams.AppPath, "omr_upper_sl.bmp"));
+            Properties.Resources.omr_upper_us.Save(Path.Combine(GlobalParams.AppPath, "omr_upper_us.bmp"));
             deco = ExtractToFile("alleg42.dll", APP_PATH+"alleg42.dll");
             deco = ExtractToFile("hough.lut", APP_PATH+"hough.lut");
 
@@ -491,21 +491,20 @@ namespace BriraVo
        {
            MemoryStream memoryStream = new MemoryStream();
            pImagen.Save(memoryStream, ImageFormat.Png);
-           Byte[] bytesArray = (Byte[])memoryStream.GetBuffer();
+           Byte[] bytesArray = memoryStream.ToArray();
            memoryStream.Close();
            return bytesArray;
        }
 
        //Convierte un arreglo a Image
+       // The stream stays open: the image reads from it for as long as it lives.
        public static Image Bytes2Image(byte[] bytes)
        {
            if (bytes == null) return null;
-           using(MemoryStream stream = new MemoryStream(bytes))
-           {
-               Image image = null;
-               image = Image.FromStream(stream);
-               return image;
-           }
+           MemoryStream stream = new MemoryStream(bytes);
+           Image image = null;
+           image = Image.FromStream(stream);
+           return image;
        }
 
        public static string EncryptString(string Message, string Passphrase)

@@ -162,6 +162,12 @@ namespace BriraVo {
             }
         }
         
+        internal static string MT_BACKUP_DUMPERROR {
+            get {
+                return ResourceManager.GetString("MT_BACKUP_DUMPERROR", resourceCulture);
+            }
+        }
+        
         internal static string MT_BACKUP_DUMPSUCCESS {
             get {
                 return ResourceManager.GetString("MT_BACKUP_DUMPSUCCESS", resourceCulture);
@@ -183,6 +189,12 @@ namespace BriraVo {
         internal static string MT_BACKUP_RESTORE {
             get {
                 return ResourceManager.GetString("MT_BACKUP_RESTORE", resourceCulture);
+            }
+        }
+        
+        internal static string MT_BACKUP_RESTOREERROR {
+            get {
+                return ResourceManager.GetString("MT_BACKUP_RESTOREERROR", resourceCulture);
             }
         }
         

@@ -101,6 +101,8 @@ namespace BriraVo
 
                 tx_dest.Text = sfdlg.FileName;
             }
+            sfdlg.Dispose();
+            fTMP.Dispose();
 
 
             // Brings this form back to the front once the dialog closes.
@@ -127,6 +129,8 @@ namespace BriraVo
             {
                 tx_org.Text = ofdlg.FileName;
             }
+            ofdlg.Dispose();
+            fTMP.Dispose();
 
             this.BringToFront();
 
@@ -169,9 +173,6 @@ namespace BriraVo
 				// Quoting the whole assignment keeps spaces, & and trailing blanks in the path
 				// from being parsed by cmd. The path is then used only as "%BACKUP_FILE%".
 				_C2ARN = _C2ARN + "set \"BACKUP_FILE="+ tx_dest.Text + "\"" + _CRLF;
-				// pg_dump and psql read PGPASSWORD, so no password prompt appears. A prompt in the
-				// hidden window would block WaitForExit indefinitely.
-				_C2ARN = _C2ARN+"SET \"PGPASSWORD="+GlobalParams.pass+"\""+_CRLF;
 				
 				_C2ARN = _C2ARN +"\""+GlobalParams.AppPath+"\\"+GlobalParams.FolderDB + "\\bin\\pg_dump\" ";
 				// -c writes DROP statements before each CREATE, so a restore replaces existing
@@ -180,12 +181,18 @@ namespace BriraVo
 				_C2ARN = _C2ARN+"-h "+GlobalParams.ip+" -p "+GlobalParams.DBPort + " -U "+GlobalParams.user+ " -c -F p -b -v -f \"%BACKUP_FILE%\" " + GlobalParams.dbname +" "+ _CRLF;
 
 
-				// cmd only runs the script under a .bat name, so the temp file is copied. For
+				// cmd only runs the script under a .bat name, so the temp file is renamed. For
 				// example, tmpA1.tmp becomes tmpA1.tmp.bat.
 				_C2FILE = System.IO.Path.GetTempFileName();
 				System.IO.File.WriteAllText(_C2FILE, _C2ARN, System.Text.Encoding.GetEncoding(1252));
-				System.IO.File.Copy(_C2FILE,_C2FILE+".bat");
+				System.IO.File.Move(_C2FILE,_C2FILE+".bat");
 				_C2FILE = _C2FILE+".bat";
+
+				// pg_dump and psql read PGPASSWORD, so no password prompt appears. A prompt in the
+				// hidden window would block WaitForExit indefinitely. The batch inherits it from
+				// this process for its run, so the password is not written to the file.
+				Environment.SetEnvironmentVariable("PGPASSWORD", GlobalParams.pass);
+				bool done = false;
 
 				this.Cursor = Cursors.WaitCursor;				
 				psi1=new System.Diagnostics.ProcessStartInfo();
@@ -202,12 +209,15 @@ namespace BriraVo
 					using(psi)
 					{
 						// This blocks the UI thread until the batch exits, and the wait cursor
-						// stays up meanwhile.
+						// stays up meanwhile. The batch ends with pg_dump's exit code.
 						psi.WaitForExit();	
+						done = psi.ExitCode == 0;
 					}
 
 				}
 				catch {}
+				Environment.SetEnvironmentVariable("PGPASSWORD", null);
+				System.IO.File.Delete(_C2FILE);
 
 				this.Cursor = Cursors.Default;	
 
@@ -217,7 +227,7 @@ namespace BriraVo
 
                 cok.Owner = this;
                 cok.Text = "";
-                cok.lb_main.Text = GEN_Locale.MT_BACKUP_DUMPSUCCESS;
+                cok.lb_main.Text = done ? GEN_Locale.MT_BACKUP_DUMPSUCCESS : GEN_Locale.MT_BACKUP_DUMPERROR;
 
                 cok.ShowDialog();
 				    
@@ -261,7 +271,6 @@ namespace BriraVo
 			_C2ARN = "";
 
 			_C2ARN = _C2ARN + "set \"BACKUP_FILE="+ tx_org.Text + "\"" + _CRLF;
-			_C2ARN = _C2ARN+"SET \"PGPASSWORD="+GlobalParams.pass+"\""+_CRLF; 
 
 			_C2ARN = _C2ARN +"\""+GlobalParams.AppPath+"\\"+GlobalParams.FolderDB + "\\bin\\psql\" ";
 			// psql -f replays the plain-SQL dump. Because the dump was made with -c, existing
@@ -271,8 +280,12 @@ namespace BriraVo
 
 			_C2FILE = System.IO.Path.GetTempFileName();
 			System.IO.File.WriteAllText(_C2FILE, _C2ARN, System.Text.Encoding.GetEncoding(1252));
-			System.IO.File.Copy(_C2FILE,_C2FILE+".bat");
+			System.IO.File.Move(_C2FILE,_C2FILE+".bat");
 			_C2FILE = _C2FILE+".bat";
+
+			// As for the backup, psql inherits PGPASSWORD from this process for the run.
+			Environment.SetEnvironmentVariable("PGPASSWORD", GlobalParams.pass);
+			bool done = false;
 
 			this.Cursor = Cursors.WaitCursor;				
 			psi1=new System.Diagnostics.ProcessStartInfo();
@@ -290,10 +303,13 @@ namespace BriraVo
 				using(psi)
 				{
 					psi.WaitForExit();	
+					done = psi.ExitCode == 0;
 				}
 
 			}
 			catch {}
+			Environment.SetEnvironmentVariable("PGPASSWORD", null);
+			System.IO.File.Delete(_C2FILE);
 
 			this.Cursor = Cursors.Default;	
 
@@ -301,7 +317,7 @@ namespace BriraVo
 
             cok.Owner = this;
             cok.Text = "";
-            cok.lb_main.Text = GEN_Locale.MT_BACKUP_RESTORESUCCESS;
+            cok.lb_main.Text = done ? GEN_Locale.MT_BACKUP_RESTORESUCCESS : GEN_Locale.MT_BACKUP_RESTOREERROR;
 
             cok.ShowDialog();
 				
