@@ -206,24 +206,24 @@ namespace setup
         /// </summary>
         private void Finalizar_VisibleChanged(object sender, EventArgs e)
         {
-            bool flag;
+            bool showLaunch;
             if ((GlobalParams.editionID == 3) || (GlobalParams.editionID == 4))
             {
                 if (FormManager.GetInstance().opciones.rb_cli.Checked)
                 {
-                    flag = true;
+                    showLaunch = true;
                 }
                 else
                 {
-                    flag = false;
+                    showLaunch = false;
                 }
             }
             else
             {
-                flag = true;
+                showLaunch = true;
             }
-            this.lb_inst.Visible = flag;
-            this.ck_acepto.Visible = flag;
+            this.lb_inst.Visible = showLaunch;
+            this.ck_acepto.Visible = showLaunch;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace setup
     {
         # region variables
         
-        private Thread ac = null;
+        private Thread worker = null;
         private System.Windows.Forms.Timer tm = null;
         private Boolean ToNext = false;
 
@@ -72,8 +72,8 @@ namespace setup
                 e.Cancel = FormManager.GetInstance().CloseWarning(this);
                 if (ticking && e.Cancel) tm.Enabled = true;
             }
-            if (!e.Cancel && ac != null)
-                ac.Abort();
+            if (!e.Cancel && worker != null)
+                worker.Abort();
         }
 
         #endregion buttons
@@ -82,12 +82,12 @@ namespace setup
 
         public void DoInstall()
         {
-            // Stops a second start while a run is active; ac returns to null only once the timer
-            // sees the worker stopped.
-            if (ac!=null) return;
+            // Stops a second start while a run is active; worker returns to null only once the
+            // timer sees it stopped.
+            if (worker!=null) return;
             pb_bar.Value = 0;
-            ac = new Thread(DoWork);
-            ac.Start();
+            worker = new Thread(DoWork);
+            worker.Start();
             
             // This timer ticks on the UI thread, so it can navigate the wizard, which the worker
             // thread cannot do directly.
@@ -102,10 +102,10 @@ namespace setup
         {
             // ToNext is set only on DoWork's last line, so the wizard advances only after a run
             // that reached the end.
-            if (ac.ThreadState == System.Threading.ThreadState.Stopped)
+            if (worker.ThreadState == System.Threading.ThreadState.Stopped)
             {
                 tm.Enabled = false;
-                ac = null;
+                worker = null;
 
                 if (ToNext == true)
                     FormManager.GetInstance().GetNext(this);
@@ -189,7 +189,7 @@ namespace setup
             long szUninst = 0;                // uninstaller exec folder
             long szTot = 0;
 
-            string ss = "";                 // shortcut folders
+            string shortcutDir = "";         // shortcut folders
 
             // The running client and the database server are stopped first so the folder delete
             // below does not fail on locked files.
@@ -304,14 +304,14 @@ namespace setup
 
             // Adding in StartMenu
 
-            ss = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\" + GlobalParams.LCFolder + "\\"
+            shortcutDir = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\" + GlobalParams.LCFolder + "\\"
                     + GlobalParams.AppFolder + "\\" + GlobalParams.editionName + "\\";
 
-            Functions.CreateFullControlDir(ss);
+            Functions.CreateFullControlDir(shortcutDir);
 
             // master shortcut
             Functions.CreateShortcut(GlobalParams.PathDest + "\\"
-                + GlobalParams.editionName + "\\" + GlobalParams.ExeName, ss + GlobalParams.AppShortCut + ".lnk"
+                + GlobalParams.editionName + "\\" + GlobalParams.ExeName, shortcutDir + GlobalParams.AppShortCut + ".lnk"
                 , null, null, null,
                 GlobalParams.PathDest + "\\"
                 + GlobalParams.editionName);
@@ -324,10 +324,10 @@ namespace setup
                 if (Directory.Exists(GlobalParams.PathDest + "\\"
             + GlobalParams.editionName + "\\" + GlobalParams.ConfigFolder))
                 {
-                    string ccc = GlobalParams.PathDest + "\\"
+                    string configExe = GlobalParams.PathDest + "\\"
                     + GlobalParams.editionName + "\\" + GlobalParams.ConfigFolder + "\\"
                     + GlobalParams.ConfigExeName;
-                    Functions.CreateShortcut(ccc, ss + Path.GetFileNameWithoutExtension(GlobalParams.ConfigExeName) + ".lnk",
+                    Functions.CreateShortcut(configExe, shortcutDir + Path.GetFileNameWithoutExtension(GlobalParams.ConfigExeName) + ".lnk",
                null, null, null,
                GlobalParams.PathDest + "\\"
                + GlobalParams.editionName + "\\" + GlobalParams.ConfigFolder);
@@ -341,10 +341,10 @@ namespace setup
             // uninstaller shortcut (check to prevent Access Denied Exception)
             try
             {
-            string kkk = GlobalParams.PathDest + "\\"
+            string uninstallExe = GlobalParams.PathDest + "\\"
                 + GlobalParams.editionName + "\\" + GlobalParams.UninstallFolder + "\\"
                 + GlobalParams.UninstallExeName;
-            Functions.CreateShortcut(kkk, ss + Path.GetFileNameWithoutExtension(GlobalParams.UninstallExeName) + ".lnk",
+            Functions.CreateShortcut(uninstallExe, shortcutDir + Path.GetFileNameWithoutExtension(GlobalParams.UninstallExeName) + ".lnk",
                 null, null, null,
                 GlobalParams.PathDest + "\\"
                 + GlobalParams.editionName + "\\" + GlobalParams.UninstallFolder);            
@@ -354,11 +354,11 @@ namespace setup
             }
 
             // Create a desktop shortcut
-            ss = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\";
+            shortcutDir = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\";
 
             // master shortcut
             Functions.CreateShortcut(GlobalParams.PathDest + "\\"
-                + GlobalParams.editionName + "\\" + GlobalParams.ExeName, ss + GlobalParams.AppShortCut + ".lnk"
+                + GlobalParams.editionName + "\\" + GlobalParams.ExeName, shortcutDir + GlobalParams.AppShortCut + ".lnk"
                 , null, null, null,
                 GlobalParams.PathDest + "\\"
                 + GlobalParams.editionName);
@@ -410,22 +410,22 @@ namespace setup
             try
             {
                 // The licence file name comes from Locale, so it changes with the language.
-                string path1 = GlobalParams.PathDest + "\\"
+                string licencePath = GlobalParams.PathDest + "\\"
                 + GlobalParams.editionName + "\\" + Locale.LICENSE + ".txt";
 
                 // Removes an older licence before writing. A missing file is not an error here,
                 // but a missing folder throws and skips the write.
-                File.Delete(path1);
+                File.Delete(licencePath);
 
                 // Editions 5 and 6 get one licence text; all others get the second.
                 if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6)
                     {
                         // Written in Windows-1252 rather than the default UTF-8.
-                        File.WriteAllText(path1, Ixlabex_Licence.Licencia, System.Text.Encoding.GetEncoding(1252));
+                        File.WriteAllText(licencePath, Ixlabex_Licence.Licencia, System.Text.Encoding.GetEncoding(1252));
                     }
                     else
                     {
-                        File.WriteAllText(path1, ASM_Licence.Licencia, System.Text.Encoding.GetEncoding(1252));
+                        File.WriteAllText(licencePath, ASM_Licence.Licencia, System.Text.Encoding.GetEncoding(1252));
                     }
                             
                 
