@@ -207,7 +207,7 @@ namespace setup
         private void Finalizar_VisibleChanged(object sender, EventArgs e)
         {
             bool showLaunch;
-            if ((GlobalParams.editionID == 3) || (GlobalParams.editionID == 4))
+            if ((GlobalParams.editionID == (int)GlobalParams.Edition.asm_SitioE1) || (GlobalParams.editionID == (int)GlobalParams.Edition.asm_Corporate))
             {
                 if (FormManager.GetInstance().opciones.rb_cli.Checked)
                 {

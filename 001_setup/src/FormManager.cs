@@ -131,7 +131,7 @@ namespace setup
             // visible.
             if (frm == intro)
             {
-                if (GlobalParams.editionID == 1 || GlobalParams.editionID == 2)
+                if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Personal)
                 {
                     licencia.Owner = frm.Owner;
                     licencia.Left = frm.Left;
@@ -141,7 +141,7 @@ namespace setup
                     licencia.Show();
                     frm.Hide();
                 }
-                else if (GlobalParams.editionID == 3 || GlobalParams.editionID == 4)
+                else if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_SitioE1 || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Corporate)
                 {
                     opciones.Owner = frm.Owner;
                     opciones.Left = frm.Left;
@@ -149,7 +149,7 @@ namespace setup
                     opciones.Show();
                     frm.Hide();
                 }
-                else if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6) //SAT Custom
+                else if (GlobalParams.editionID == (int)GlobalParams.Edition.og_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.og_Full) //SAT Custom
                 {
                     //Load SAT install wizard
                     licencia.Owner = frm.Owner;
@@ -170,7 +170,7 @@ namespace setup
             if (frm == licencia)
             {
                 // Every editionID of 5 or more takes the SAT path, including values above 6.
-                if (GlobalParams.editionID < 5)
+                if (GlobalParams.editionID < (int)GlobalParams.Edition.og_Demo)
                 {
                     // Editions 1 and 2 never show opciones, so here its radio buttons still hold
                     // the state they had when the form was created.
@@ -209,7 +209,7 @@ namespace setup
             if (frm == instalar)
             {
                 //Automático
-                if (GlobalParams.editionID == 3 || GlobalParams.editionID == 4)
+                if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_SitioE1 || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Corporate)
                 {
                     // If neither rb_srvauto nor rb_cli is checked, no form is shown and instalar
                     // stays visible.
@@ -231,7 +231,7 @@ namespace setup
                     }
                 }
                 //Pro, Standard
-                if (GlobalParams.editionID == 1 || GlobalParams.editionID == 2)
+                if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Personal)
                 {
                     finalizar.Owner = frm.Owner;
                     finalizar.Left = frm.Left;
@@ -240,7 +240,7 @@ namespace setup
                     frm.Hide();
                 }
                 //SAT Custom
-                if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6)
+                if (GlobalParams.editionID == (int)GlobalParams.Edition.og_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.og_Full)
                 {
                     //Load Finalizar form
                     finalizar.Owner = frm.Owner;
@@ -288,21 +288,21 @@ namespace setup
             }
             if (frm == licencia)
             {
-                if (GlobalParams.editionID == 1 || GlobalParams.editionID == 2)
+                if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Personal)
                 {
                     intro.Left = frm.Left;
                     intro.Top = frm.Top;
                     intro.Show();
                     frm.Hide();
                 }
-                else if (GlobalParams.editionID == 3 || GlobalParams.editionID == 4)
+                else if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_SitioE1 || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Corporate)
                 {
                     opciones.Left = frm.Left;
                     opciones.Top = frm.Top;
                     opciones.Show();
                     frm.Hide();
                 }
-                else if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6) //SAT Custom
+                else if (GlobalParams.editionID == (int)GlobalParams.Edition.og_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.og_Full) //SAT Custom
                 {
                     intro.Left = frm.Left;
                     intro.Top = frm.Top;

@@ -122,14 +122,14 @@ namespace setup
             
             // The runtime is installed for every edition, before either branch.
             InstallVCRuntime();
-            if (GlobalParams.editionID == 1 || GlobalParams.editionID == 2)
+            if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Personal)
             {
                 // InstallClient deletes the whole edition folder, so it must run before
                 // InstallServer; reversed, the database files just copied would be wiped.
                 InstallClient();
                 InstallServer();
             }
-            else if (GlobalParams.editionID == 3 || GlobalParams.editionID == 4)
+            else if (GlobalParams.editionID == (int)GlobalParams.Edition.asm_SitioE1 || GlobalParams.editionID == (int)GlobalParams.Edition.asm_Corporate)
             {
                 // For editions 3 and 4 the option chosen earlier picks server or client; with
                 // neither option checked, only the runtime is installed.
@@ -142,7 +142,7 @@ namespace setup
                     InstallClient();
                 }
             }
-            else if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6)
+            else if (GlobalParams.editionID == (int)GlobalParams.Edition.og_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.og_Full)
             {
                 InstallClient(); InstallServer();
             }
@@ -418,7 +418,7 @@ namespace setup
                 File.Delete(licencePath);
 
                 // Editions 5 and 6 get one licence text; all others get the second.
-                if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6)
+                if (GlobalParams.editionID == (int)GlobalParams.Edition.og_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.og_Full)
                     {
                         // Written in Windows-1252 rather than the default UTF-8.
                         File.WriteAllText(licencePath, Ixlabex_Licence.Licencia, System.Text.Encoding.GetEncoding(1252));

@@ -25,7 +25,7 @@ namespace setup
             this.lb_sub.Text = Locale.LICENCIA_SUB;
             this.lb_agree.Text = Locale.LICENCIA_AGREE;
             // Editions 5 and 6 get one licence text; all others get the second, as Instalar writes.
-            if (GlobalParams.editionID == 5 || GlobalParams.editionID == 6)
+            if (GlobalParams.editionID == (int)GlobalParams.Edition.og_Demo || GlobalParams.editionID == (int)GlobalParams.Edition.og_Full)
             {
                 this.tb_licence.Text = Ixlabex_Licence.Licencia;
             }
