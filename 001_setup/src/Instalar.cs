@@ -115,7 +115,6 @@ namespace setup
 
         private void DoWork()
         {
-            if (this == null) return;
             // Reset on each run so an earlier result does not carry over.
             ToNext = false;
             Exito = false;
