@@ -11,7 +11,7 @@ mkdir -p "$1"; dir=$(cd "$1" && pwd)
 out() { echo "$top/$1/bin/Debug/net48"; }
 copy() { [ -d "$1" ] && cp -r "$1/." "$2/" || true; }
 rm -rf "$dir"/*
-copy "$(out 001_setup)" "$dir"
+copy "$(out setup)" "$dir"
 mkdir -p "$dir/BriraVo Full" "$dir/Uninstall" "$dir/psqlODBC" "$dir/pgsql"
 copy "$(out 002_BriraVo)" "$dir/BriraVo Full"
 copy "$(out 003_UninstallLauncher)" "$dir/Uninstall"
