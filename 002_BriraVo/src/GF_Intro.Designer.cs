@@ -106,9 +106,9 @@ namespace BriraVo {
             this.Name = "GF_Intro";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form1";
-            this.Load += new System.EventHandler(this.GF_Intro_Load_1);
-            this.MouseEnter += new System.EventHandler(this.GF_Intro_MouseEnter_1);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GF_Intro_FormClosing_1);
+            this.Load += new System.EventHandler(this.GF_Intro_Load);
+            this.MouseEnter += new System.EventHandler(this.GF_Intro_MouseEnter);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GF_Intro_FormClosing);
             this.ResumeLayout(false);
 
         }

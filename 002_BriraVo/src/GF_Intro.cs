@@ -12,7 +12,7 @@ namespace BriraVo {
         /// <summary>
         /// Captions come from GF_Locale at load, replacing the designer placeholders.
         /// </summary>
-        private void GF_Intro_Load_1(object sender, EventArgs e) {
+        private void GF_Intro_Load(object sender, EventArgs e) {
             SkinCrafter SC = new SkinCrafter();
 
             SC.SetCustomSkinWnd(Handle.ToInt32(), "GF_Background", false);
@@ -45,7 +45,7 @@ namespace BriraVo {
         /// Only a visible form asks CloseWarning; a true result cancels the close. A hidden form
         /// closes without asking.
         /// </summary>
-        private void GF_Intro_FormClosing_1(object sender, System.Windows.Forms.FormClosingEventArgs e) {
+        private void GF_Intro_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
             if (Visible) {
                 e.Cancel = GF_FormManager.GetInstance().CloseWarning(this);
             }
@@ -54,7 +54,7 @@ namespace BriraVo {
         /// <summary>
         /// Takes focus as soon as the pointer enters the window.
         /// </summary>
-        private void GF_Intro_MouseEnter_1(object sender, EventArgs e) {
+        private void GF_Intro_MouseEnter(object sender, EventArgs e) {
             Activate();
         }
     }

@@ -7,7 +7,7 @@ using DMSoft;
 namespace BriraVo
 {
 	/// <summary>
-	/// Descripción breve de GF_VistoPrevia.
+	/// Descripción breve de GF_VistaPrevia.
 	/// </summary>
 	public class GF_VistaPrevia : System.Windows.Forms.Form
 	{
@@ -154,16 +154,16 @@ namespace BriraVo
             this.Name = "GF_VistaPrevia";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form1";
-            this.Load += new System.EventHandler(this.GF_VistaPrevia_Load_1);
+            this.Load += new System.EventHandler(this.GF_VistaPrevia_Load);
             this.MouseEnter += new System.EventHandler(this.GF_VistaPrevia_MouseEnter);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GF_VistaPrevia_FormClosing_1);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.GF_VistaPrevia_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.axAcroPDF1)).EndInit();
             this.ResumeLayout(false);
 
 		}
 		#endregion
 
-		private void GF_VistaPrevia_Load_1(object sender, System.EventArgs e)
+		private void GF_VistaPrevia_Load(object sender, System.EventArgs e)
 		{
             //////////////////////
             /// Set LAF
@@ -208,7 +208,7 @@ namespace BriraVo
             this.Close();
 		}
 		
-		private void GF_VistaPrevia_FormClosing_1(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void GF_VistaPrevia_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 
             // The warning appears only while the form is visible. CloseWarning's result decides
@@ -228,15 +228,15 @@ namespace BriraVo
         /////////////////////////////////////////
 
 
-        public Int32 create_data_dir(Int64 tid)
+        public Int32 create_data_dir(Int64 fm_id)
         {
             //Crear directorio para formulario
             string tmpstr = GlobalParams.AppPath + "\\data\\";
 
-            string lstr = "";
-            string rstr = "";
+            string pre_dir = "";
+            string post_dir = "";
 
-            tmpstr = tmpstr + Convert.ToString(tid) + "\\";
+            tmpstr = tmpstr + Convert.ToString(fm_id) + "\\";
             if (System.IO.Directory.Exists(tmpstr) == true)
             {
                 // A recursive delete clears any pre and post contents left from an earlier run for
@@ -246,10 +246,10 @@ namespace BriraVo
            
             System.IO.Directory.CreateDirectory(tmpstr);
 
-            lstr = tmpstr + "pre\\";
-            System.IO.Directory.CreateDirectory(lstr);
-            rstr = tmpstr + "post\\";
-            System.IO.Directory.CreateDirectory(rstr);
+            pre_dir = tmpstr + "pre\\";
+            System.IO.Directory.CreateDirectory(pre_dir);
+            post_dir = tmpstr + "post\\";
+            System.IO.Directory.CreateDirectory(post_dir);
            
             // This always returns 0. Failures surface only as exceptions from the IO calls.
             return 0;
@@ -381,7 +381,7 @@ namespace BriraVo
             ADODB.Recordset rs = new ADODB.RecordsetClass();
       		ADODB.Command cmd = new ADODB.CommandClass();
             Object rowsaff = System.Type.Missing;
-            string frm_name, qst_name, frm_descr, frm_date, frm_dir, sfrm_id, sfrm_date;
+            string frm_name, qst_id, frm_descr, frm_date, frm_dir, sfrm_id, sfm_id;
             string q;
             Int32 num_id_digits, cntform, cntitem, incl_corp;
             Int32 pos, opct;
@@ -432,17 +432,16 @@ namespace BriraVo
 
             q = "select max(fm_id) from fm_forma where frm_id=" + sfrm_id + "";
             rs.Open(q,conn,ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockOptimistic, -1);
-            // sfrm_date holds the new fm_forma id, and it is the value this method returns.
-            sfrm_date =  rs.Fields[0].Value.ToString();
+            sfm_id = rs.Fields[0].Value.ToString();
             rs.Close();
 
 
             //PARA CADA ITEM
             cntitem = 0;
             //Tomar pregunta
-            ListView me = GF_FormManager.GetInstance().gf_list_og.lv_list_preg;
-            long NUMBER;
-            cntform = me.Items.Count;
+            ListView lv = GF_FormManager.GetInstance().gf_list_og.lv_list_preg;
+            long grp;
+            cntform = lv.Items.Count;
             string grpid;
 
             // This runs before the loop, which looks up gf_list_og.grp_id by each question's
@@ -452,9 +451,9 @@ namespace BriraVo
 
             for (cntitem = 0; cntitem < cntform; cntitem++)
             {
-                if (((qst_data)me.Items[cntitem].Tag).qst_typ == prg_typ.CLOSED)
+                if (((qst_data)lv.Items[cntitem].Tag).qst_typ == prg_typ.CLOSED)
                 {
-                    opct = ((qst_data)me.Items[cntitem].Tag).opc_num;
+                    opct = ((qst_data)lv.Items[cntitem].Tag).opc_num;
                    }
                 else
                 {
@@ -474,20 +473,20 @@ namespace BriraVo
                 q = "select max(preg_id) from preg_pregunta where usu_id=" + GlobalParams.UserID + "";
                
                 rs.Open(q,conn,ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockOptimistic, -1);
-                qst_name = rs.Fields[0].Value.ToString();
+                qst_id = rs.Fields[0].Value.ToString();
                 rs.Close(); 
 
 
                 // grp_id is used as an index into the grp_id list, so it must be within that
                 // list's range.
-                NUMBER = ((qst_data)me.Items[cntitem].Tag).grp_id;
+                grp = ((qst_data)lv.Items[cntitem].Tag).grp_id;
 
-                grpid = GF_FormManager.GetInstance().gf_list_og.grp_id[(int)NUMBER].ToString();
+                grpid = GF_FormManager.GetInstance().gf_list_og.grp_id[(int)grp].ToString();
 
 
 
                 q = "insert into preg_pregunta_frm_formulario(preg_id,frm_id,grp_id) values ";
-                q = q + "(" + qst_name + "," + sfrm_id + "," + grpid + ")";
+                q = q + "(" + qst_id + "," + sfrm_id + "," + grpid + ")";
                 cmd.ActiveConnection = conn;
                 cmd.CommandText = q;
                 cmd.Execute(out rowsaff, ref rowsaff, 0);
@@ -495,12 +494,12 @@ namespace BriraVo
                 // Question positions are 1-based, in list order.
                 pos = cntitem + 1;
                 q = "insert into fm_forma_preg_pregunta_frm_formulario(fm_id,preg_id,frm_id,fpf_pos) values ";
-                q = q + "(" + sfrm_date + "," + qst_name + "," + sfrm_id + "," + Convert.ToString(pos) + ")";
+                q = q + "(" + sfm_id + "," + qst_id + "," + sfrm_id + "," + Convert.ToString(pos) + ")";
                 cmd.ActiveConnection = conn;
                 cmd.CommandText = q;
                 cmd.Execute(out rowsaff, ref rowsaff, 0);
 
-                if (((qst_data)me.Items[cntitem].Tag).qst_typ == prg_typ.CLOSED)
+                if (((qst_data)lv.Items[cntitem].Tag).qst_typ == prg_typ.CLOSED)
                 {
 
                     // Closed questions get one option row plus one position row per option,
@@ -508,7 +507,7 @@ namespace BriraVo
                     for (int opi = 0; opi < opct; opi++)
                     {
                         q = "insert into op_opcion(preg_id,op_valor) values ";
-                        q = q + "(" + qst_name + ",0)";
+                        q = q + "(" + qst_id + ",0)";
 
                         cmd.ActiveConnection = conn;
                         cmd.CommandText = q;
@@ -516,16 +515,16 @@ namespace BriraVo
 
                         // The option just inserted is taken to be the highest op_id for this
                         // question.
-                        q = "select max(op_id) from op_opcion where preg_id=" + qst_name;
+                        q = "select max(op_id) from op_opcion where preg_id=" + qst_id;
 
                         rs.Open(q, conn, ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockOptimistic, -1);
-                        string optnamem = rs.Fields[0].Value.ToString();
+                        string sop_id = rs.Fields[0].Value.ToString();
                         rs.Close();
 
 
                         q = "insert into pof_pos_opcion_form(op_id,fm_id,preg_id,frm_id,pof_pos) values ";
-                        q = q + "(" + optnamem + "," + sfrm_date +
-                            "," + qst_name + "," + sfrm_id + "," + Convert.ToString(opi + 1) + ")";
+                        q = q + "(" + sop_id + "," + sfm_id +
+                            "," + qst_id + "," + sfrm_id + "," + Convert.ToString(opi + 1) + ")";
                         cmd.ActiveConnection = conn;
                         cmd.CommandText = q;
                         cmd.Execute(out rowsaff, ref rowsaff, 0);
@@ -542,7 +541,7 @@ namespace BriraVo
             conn.Close();
 
             // This returns the fm_forma id, which callers pass on as fm_id.
-            return Convert.ToInt64(sfrm_date);
+            return Convert.ToInt64(sfm_id);
         }
 
         /// <summary>
