@@ -143,14 +143,14 @@ namespace BriraVo
 		private void bt_genresp_Click(object sender, System.EventArgs e)
 		{
 			
-			string _C2ARN = "" ;
+			string _BATCH = "" ;
 			string _CRLF="" ;
 
-			System.Diagnostics.ProcessStartInfo psi1;
+			System.Diagnostics.ProcessStartInfo psi;
 
-			_CRLF =Char.ConvertFromUtf32(13).ToString()+ Char.ConvertFromUtf32(10).ToString();
+			_CRLF =Char.ConvertFromUtf32(13)+ Char.ConvertFromUtf32(10);
 
-			string _C2FILE ="";
+			string _BATCHFILE ="";
 			
 		
 
@@ -168,25 +168,25 @@ namespace BriraVo
 				   catch (System.Exception){} 
 				}
 				
-				_C2ARN ="";
+				_BATCH ="";
 				
 				// Quoting the whole assignment keeps spaces, & and trailing blanks in the path
 				// from being parsed by cmd. The path is then used only as "%BACKUP_FILE%".
-				_C2ARN = _C2ARN + "set \"BACKUP_FILE="+ tx_dest.Text + "\"" + _CRLF;
+				_BATCH = _BATCH + "set \"BACKUP_FILE="+ tx_dest.Text + "\"" + _CRLF;
 				
-				_C2ARN = _C2ARN +"\""+GlobalParams.AppPath+"\\"+GlobalParams.FolderDB + "\\bin\\pg_dump\" ";
+				_BATCH = _BATCH +"\""+GlobalParams.AppPath+"\\"+GlobalParams.FolderDB + "\\bin\\pg_dump\" ";
 				// -c writes DROP statements before each CREATE, so a restore replaces existing
 				// objects. -F p gives plain SQL that psql can replay, -b includes large objects,
 				// and -v prints progress.
-				_C2ARN = _C2ARN+"-h "+GlobalParams.ip+" -p "+GlobalParams.DBPort + " -U "+GlobalParams.user+ " -c -F p -b -v -f \"%BACKUP_FILE%\" " + GlobalParams.dbname +" "+ _CRLF;
+				_BATCH = _BATCH+"-h "+GlobalParams.ip+" -p "+GlobalParams.DBPort + " -U "+GlobalParams.user+ " -c -F p -b -v -f \"%BACKUP_FILE%\" " + GlobalParams.dbname +" "+ _CRLF;
 
 
 				// cmd only runs the script under a .bat name, so the temp file is renamed. For
 				// example, tmpA1.tmp becomes tmpA1.tmp.bat.
-				_C2FILE = System.IO.Path.GetTempFileName();
-				System.IO.File.WriteAllText(_C2FILE, _C2ARN, System.Text.Encoding.GetEncoding(1252));
-				System.IO.File.Move(_C2FILE,_C2FILE+".bat");
-				_C2FILE = _C2FILE+".bat";
+				_BATCHFILE = System.IO.Path.GetTempFileName();
+				System.IO.File.WriteAllText(_BATCHFILE, _BATCH, System.Text.Encoding.GetEncoding(1252));
+				System.IO.File.Move(_BATCHFILE,_BATCHFILE+".bat");
+				_BATCHFILE = _BATCHFILE+".bat";
 
 				// pg_dump and psql read PGPASSWORD, so no password prompt appears. A prompt in the
 				// hidden window would block WaitForExit indefinitely. The batch inherits it from
@@ -195,29 +195,29 @@ namespace BriraVo
 				bool done = false;
 
 				this.Cursor = Cursors.WaitCursor;				
-				psi1=new System.Diagnostics.ProcessStartInfo();
+				psi=new System.Diagnostics.ProcessStartInfo();
 								
-				psi1.CreateNoWindow=false;
-				psi1.UseShellExecute =true;
-				psi1.FileName = "cmd.exe";
-				psi1.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-				psi1.Arguments ="/c \"" + _C2FILE + "\"";
+				psi.CreateNoWindow=false;
+				psi.UseShellExecute =true;
+				psi.FileName = "cmd.exe";
+				psi.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+				psi.Arguments ="/c \"" + _BATCHFILE + "\"";
 				try
 				{
-					System.Diagnostics.Process psi = System.Diagnostics.Process.Start(psi1); 
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start(psi); 
 					
-					using(psi)
+					using(proc)
 					{
 						// This blocks the UI thread until the batch exits, and the wait cursor
 						// stays up meanwhile. The batch ends with pg_dump's exit code.
-						psi.WaitForExit();	
-						done = psi.ExitCode == 0;
+						proc.WaitForExit();	
+						done = proc.ExitCode == 0;
 					}
 
 				}
 				catch {}
 				Environment.SetEnvironmentVariable("PGPASSWORD", null);
-				System.IO.File.Delete(_C2FILE);
+				System.IO.File.Delete(_BATCHFILE);
 
 				this.Cursor = Cursors.Default;	
 
@@ -246,12 +246,12 @@ namespace BriraVo
             if (!System.IO.File.Exists(tx_org.Text)) return;
 
 
-			string _C2ARN = "" ;
+			string _BATCH = "" ;
 			string _CRLF="" ;
 
-			System.Diagnostics.ProcessStartInfo psi1;
+			System.Diagnostics.ProcessStartInfo psi;
 
-			_CRLF =Char.ConvertFromUtf32(13).ToString()+ Char.ConvertFromUtf32(10).ToString();
+			_CRLF =Char.ConvertFromUtf32(13)+ Char.ConvertFromUtf32(10);
 
             WarningMsg m = new WarningMsg();
 
@@ -266,50 +266,50 @@ namespace BriraVo
                 return;
             }
             
-			string _C2FILE = "";
+			string _BATCHFILE = "";
 
-			_C2ARN = "";
+			_BATCH = "";
 
-			_C2ARN = _C2ARN + "set \"BACKUP_FILE="+ tx_org.Text + "\"" + _CRLF;
+			_BATCH = _BATCH + "set \"BACKUP_FILE="+ tx_org.Text + "\"" + _CRLF;
 
-			_C2ARN = _C2ARN +"\""+GlobalParams.AppPath+"\\"+GlobalParams.FolderDB + "\\bin\\psql\" ";
+			_BATCH = _BATCH +"\""+GlobalParams.AppPath+"\\"+GlobalParams.FolderDB + "\\bin\\psql\" ";
 			// psql -f replays the plain-SQL dump. Because the dump was made with -c, existing
 			// objects are dropped before being recreated.
-			_C2ARN = _C2ARN+"-h "+GlobalParams.ip+" -p "+GlobalParams.DBPort + " -U "+GlobalParams.user+ " -d " + GlobalParams.dbname +" -f \"%BACKUP_FILE%\" "+ _CRLF;
+			_BATCH = _BATCH+"-h "+GlobalParams.ip+" -p "+GlobalParams.DBPort + " -U "+GlobalParams.user+ " -d " + GlobalParams.dbname +" -f \"%BACKUP_FILE%\" "+ _CRLF;
 
 
-			_C2FILE = System.IO.Path.GetTempFileName();
-			System.IO.File.WriteAllText(_C2FILE, _C2ARN, System.Text.Encoding.GetEncoding(1252));
-			System.IO.File.Move(_C2FILE,_C2FILE+".bat");
-			_C2FILE = _C2FILE+".bat";
+			_BATCHFILE = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllText(_BATCHFILE, _BATCH, System.Text.Encoding.GetEncoding(1252));
+			System.IO.File.Move(_BATCHFILE,_BATCHFILE+".bat");
+			_BATCHFILE = _BATCHFILE+".bat";
 
 			// As for the backup, psql inherits PGPASSWORD from this process for the run.
 			Environment.SetEnvironmentVariable("PGPASSWORD", GlobalParams.pass);
 			bool done = false;
 
 			this.Cursor = Cursors.WaitCursor;				
-			psi1=new System.Diagnostics.ProcessStartInfo();
+			psi=new System.Diagnostics.ProcessStartInfo();
 								
-			psi1.CreateNoWindow=false;
-			psi1.UseShellExecute =true;
-			psi1.FileName = "cmd.exe";
+			psi.CreateNoWindow=false;
+			psi.UseShellExecute =true;
+			psi.FileName = "cmd.exe";
 			// Unlike the backup, this console window is visible.
-			psi1.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-			psi1.Arguments ="/c \"" + _C2FILE + "\"";
+			psi.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+			psi.Arguments ="/c \"" + _BATCHFILE + "\"";
 			try
 			{
-				System.Diagnostics.Process psi = System.Diagnostics.Process.Start(psi1); 
+				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(psi); 
 					
-				using(psi)
+				using(proc)
 				{
-					psi.WaitForExit();	
-					done = psi.ExitCode == 0;
+					proc.WaitForExit();	
+					done = proc.ExitCode == 0;
 				}
 
 			}
 			catch {}
 			Environment.SetEnvironmentVariable("PGPASSWORD", null);
-			System.IO.File.Delete(_C2FILE);
+			System.IO.File.Delete(_BATCHFILE);
 
 			this.Cursor = Cursors.Default;	
 
