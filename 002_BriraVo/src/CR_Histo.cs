@@ -32,8 +32,7 @@ namespace BriraVo
         }
 
         /// <summary>
-        /// These values match the numbers stored in the cb_tipo items by SetOptions and passed to
-        /// GenHisto. Changing one breaks that mapping.
+        /// The values that SetOptions stores in the cb_tipo items and that GenHisto is passed.
         /// </summary>
         public enum TipoHistograma : int
         {
@@ -134,14 +133,13 @@ namespace BriraVo
             long FormId = CR_FormManager.GetInstance().cr_selform.frm.Id;
             //Llenar Datos=>TIPO DE HISTOGRAMA
             cb_tipo.Items.Clear();
-            // Values 1 and 2 are always offered, and 3 and 4 only in MTyler mode. Each value must
-            // match TipoHistograma.
-            cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION1, 1));
-            cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION2, 2));
+            // Questions and groups are always offered, themes and objectives only in MTyler mode.
+            cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION1, (long)TipoHistograma.Pregunta));
+            cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION2, (long)TipoHistograma.Grupo));
             if (CR_FormManager.GetInstance().cr_selform.frm.Modo == InfoPregunta.Tipo.MTyler)
             {
-                cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION3, 3));
-                cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION4, 4));
+                cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION3, (long)TipoHistograma.Tema));
+                cb_tipo.Items.Add(new CboxID(CR_Locale.CR_HISTO_CBOPTION4, (long)TipoHistograma.Objetivo));
             }
 
             //LLenar Cobo de Forma

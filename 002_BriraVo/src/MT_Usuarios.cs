@@ -73,8 +73,8 @@ namespace BriraVo {
 
             rs.Open(strSql, cn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockOptimistic, -1);
             while (!rs.EOF) {
-                string usuario = "";
-                string nombre = "";
+                string nombre1 = "";
+                string nombre2 = "";
                 string apellido1 = "";
                 string apellido2 = "";
                 string sexo = "";
@@ -89,10 +89,10 @@ namespace BriraVo {
                     apellido2 = rs.Fields["usu_apellido_2"].Value.ToString();
                 }
                 if (rs.Fields["usu_nombre_1"].ActualSize > 0) {
-                    usuario = rs.Fields["usu_nombre_1"].Value.ToString();
+                    nombre1 = rs.Fields["usu_nombre_1"].Value.ToString();
                 }
                 if (rs.Fields["usu_nombre_2"].ActualSize > 0) {
-                    nombre = rs.Fields["usu_nombre_2"].Value.ToString();
+                    nombre2 = rs.Fields["usu_nombre_2"].Value.ToString();
                 }
                 if (rs.Fields["usu_sexo"].ActualSize > 0) {
                     sexo = rs.Fields["usu_sexo"].Value.ToString();
@@ -110,22 +110,22 @@ namespace BriraVo {
                 tx_a1.Text = apellido1;
                 tx_a2.Text = apellido2;
                 tx_email.Text = email;
-                tx_n1.Text = usuario;
-                tx_n2.Text = nombre;
+                tx_n1.Text = nombre1;
+                tx_n2.Text = nombre2;
                 dt_natalicio.Value = natalicio;
 
                 // Compares the stored code with each item's code; with no match the index set by
                 // LoadBase stays.
                 for (int i = 0; i < cb_idioma.Items.Count; i++) {
-                    CboxID first = cb_idioma.Items[i] as CboxID;
-                    if (GlobalParams.Lang2ID(Convert.ToInt32(first.Value)) == idioma) {
+                    CboxID item = cb_idioma.Items[i] as CboxID;
+                    if (GlobalParams.Lang2ID(Convert.ToInt32(item.Value)) == idioma) {
                         cb_idioma.SelectedIndex = i;
                     }
                 }
 
                 for (int i = 0; i < cb_sexo.Items.Count; i++) {
-                    CboxID first = cb_sexo.Items[i] as CboxID;
-                    if (GlobalParams.Sexo2ID(Convert.ToInt32(first.Value)) == sexo) {
+                    CboxID item = cb_sexo.Items[i] as CboxID;
+                    if (GlobalParams.Sexo2ID(Convert.ToInt32(item.Value)) == sexo) {
                         cb_sexo.SelectedIndex = i;
                     }
                 }
