@@ -3,7 +3,7 @@ namespace BriraVo
     /// <summary>
     /// Combo item that shows Text in the list and carries a numeric code.
     /// </summary>
-    public class CboxID : System.Object
+    public class CboxID
     {
         private string Text;
         private long value;

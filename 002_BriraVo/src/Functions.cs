@@ -17,7 +17,7 @@ namespace BriraVo
         {
             foreach (Process clsProcess in Process.GetProcesses())
             {
-                if (clsProcess.ProcessName.StartsWith((name)))
+                if (clsProcess.ProcessName.StartsWith(name))
                 {
                     try
                     {
@@ -380,8 +380,7 @@ namespace BriraVo
 
             }
             IDFinal = LeftPadding(IDFinal, "0", SakIndex);
-            long _ID = Convert.ToInt64( IDFinal);
-            return _ID;
+            return Convert.ToInt64( IDFinal);
 
         }
 
@@ -502,9 +501,7 @@ namespace BriraVo
        {
            if (bytes == null) return null;
            MemoryStream stream = new MemoryStream(bytes);
-           Image image = null;
-           image = Image.FromStream(stream);
-           return image;
+           return Image.FromStream(stream);
        }
 
        public static string EncryptString(string Message, string Passphrase)
