@@ -13,11 +13,11 @@ copy() { [ -d "$1" ] && cp -r "$1/." "$2/" || true; }
 rm -rf "$dir"/*
 copy "$(out setup)" "$dir"
 mkdir -p "$dir/BriraVo Full" "$dir/Uninstall" "$dir/psqlODBC" "$dir/pgsql"
-copy "$(out 002_BriraVo)" "$dir/BriraVo Full"
+copy "$(out BriraVo)" "$dir/BriraVo Full"
 copy "$(out 003_UninstallLauncher)" "$dir/Uninstall"
 copy "$(out 004_Uninstall)" "$dir/Uninstall"
 cp -r "$top/stubs/pgsql/bin" "$dir/pgsql/bin"
-cp "$top/002_BriraVo/database/schema.sql" "$dir/pgsql/schema.sql"
+cp "$top/BriraVo/database/schema.sql" "$dir/pgsql/schema.sql"
 # setup's GlobalParams: pgsql_Port, pgsql_user, pgsql_pass, pgsql_dbname
 bash "$top/stubs/pgsql/make-cluster.sh" "$dir/pgsql/data" 5433 briravo briravo briravo "$dir/pgsql/schema.sql"
 echo "media in $dir"

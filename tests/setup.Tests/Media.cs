@@ -37,7 +37,7 @@ namespace setup.Tests
             Write(Path.Combine(Dir, "psqlODBC", "readme.txt"), "driver");
             Directory.CreateDirectory(Path.Combine(Dir, "pgsql"));
             Run("cp", "-r \"" + Path.Combine(Repo, "stubs", "pgsql", "bin") + "\" \"" + Path.Combine(Dir, "pgsql") + "\"");
-            File.Copy(Path.Combine(Repo, "002_BriraVo", "database", "schema.sql"), Path.Combine(Dir, "pgsql", "schema.sql"));
+            File.Copy(Path.Combine(Repo, "BriraVo", "database", "schema.sql"), Path.Combine(Dir, "pgsql", "schema.sql"));
             Ui.HideAll();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             GlobalParams.AppPath = Dir;
@@ -64,7 +64,7 @@ namespace setup.Tests
         {
             Run("bash", "\"" + Path.Combine(Repo, "stubs", "pgsql", "make-cluster.sh") + "\" \"" + Path.Combine(dir, "data") + "\" " +
                 GlobalParams.pgsql_Port + " " + GlobalParams.pgsql_user + " " + GlobalParams.pgsql_pass + " " + GlobalParams.pgsql_dbname +
-                " \"" + Path.Combine(Repo, "002_BriraVo", "database", "schema.sql") + "\"");
+                " \"" + Path.Combine(Repo, "BriraVo", "database", "schema.sql") + "\"");
         }
 
         public static string Temp(string name)
