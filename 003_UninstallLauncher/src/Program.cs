@@ -24,10 +24,10 @@ namespace UninstallLauncher
 
             }
 
-            CopyAllFiles(Environment.CurrentDirectory + @"", ASMDEST);
+            CopyAllFiles(Environment.CurrentDirectory, ASMDEST);
             // The full path names the copy as the system spells it, so the runtime also finds
             // Uninstaller.exe.config beside it.
-            Execute(Path.GetFullPath(ASMDEST + "\\" + "Uninstaller.exe"), "\"" + Environment.CurrentDirectory + @"\..""", ASMDEST + "" + @"");
+            Execute(Path.GetFullPath(ASMDEST + "\\Uninstaller.exe"), "\"" + Environment.CurrentDirectory + @"\..""", ASMDEST);
             Environment.Exit(0);
         }
 
@@ -66,8 +66,8 @@ namespace UninstallLauncher
             //Copy all the files
             foreach (string newPath in Directory.GetFiles(sourceFolder, "*.*", SearchOption.AllDirectories))
             {
-                string dirToCreate = newPath.Replace(sourceFolder, "");
-                string dest = String.Format("{0}{1}{2}", destinationFolder, Path.DirectorySeparatorChar, dirToCreate);
+                string fileToCopy = newPath.Replace(sourceFolder, "");
+                string dest = String.Format("{0}{1}{2}", destinationFolder, Path.DirectorySeparatorChar, fileToCopy);
                 try
                 {
                     File.Copy(newPath, dest, true);
