@@ -14,7 +14,7 @@ rm -rf "$dir"/*
 copy "$(out setup)" "$dir"
 mkdir -p "$dir/BriraVo Full" "$dir/Uninstall" "$dir/psqlODBC" "$dir/pgsql"
 copy "$(out BriraVo)" "$dir/BriraVo Full"
-copy "$(out 003_UninstallLauncher)" "$dir/Uninstall"
+copy "$(out UninstallLauncher)" "$dir/Uninstall"
 copy "$(out 004_Uninstall)" "$dir/Uninstall"
 cp -r "$top/stubs/pgsql/bin" "$dir/pgsql/bin"
 cp "$top/BriraVo/database/schema.sql" "$dir/pgsql/schema.sql"
