@@ -30,8 +30,8 @@ namespace Uninstall
 			CboxID item = null;
 
 			// here set the GlobalParams for the app, according to the edition name taken from the destination path
-			string exePath = Path.GetFullPath(GlobalParams.PathDest);
-			string editionName = Path.GetFileNameWithoutExtension(exePath);
+			string editionPath = Path.GetFullPath(GlobalParams.PathDest);
+			string editionName = Path.GetFileNameWithoutExtension(editionPath);
 			if (editionName.Trim().ToUpper() == "ASSESSMENT OMR SUITE DEMO")
 			{
 				GlobalParams.AppName = Locale.ASM_NAME;
@@ -40,9 +40,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "AssessmentOMRSuite.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.asm_Demo;
 				GlobalParams.editionName = editionName;
-				// exePath is the install folder itself, so the version is read from the executable
-				// inside it.
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "ASSESSMENT OMR SUITE PERSONAL")
 			{
@@ -52,7 +50,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "AssessmentOMRSuite.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.asm_Personal;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "ASSESSMENT OMR SUITE SITE E1")
 			{
@@ -62,7 +60,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "AssessmentOMRSuite.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.asm_SitioE1;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "ASSESSMENT OMR SUITE SITE E2")
 			{
@@ -72,7 +70,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "AssessmentOMRSuite.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.asm_SitioE1;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "ASSESSMENT OMR SUITE SITE E3")
 			{
@@ -82,7 +80,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "AssessmentOMRSuite.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.asm_SitioE1;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "ASSESSMENT OMR SUITE CORPORATE")
 			{
@@ -92,7 +90,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "AssessmentOMRSuite.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.asm_Corporate;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "BRIRAVO DEMO")
 			{
@@ -102,7 +100,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "BriraVo.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.og_Demo;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 			else if (editionName.Trim().ToUpper() == "BRIRAVO FULL")
 			{
@@ -112,7 +110,7 @@ namespace Uninstall
 				GlobalParams.ExeName = "BriraVo.exe";
 				GlobalParams.editionID = (int)GlobalParams.Edition.og_Full;
 				GlobalParams.editionName = editionName;
-				GlobalParams.Version = Functions.GetVersion(exePath + "\\" + GlobalParams.ExeName);
+				GlobalParams.Version = Functions.GetVersion(editionPath + "\\" + GlobalParams.ExeName);
 			}
 
 			this.Text = GlobalParams.AppName;
@@ -179,7 +177,7 @@ namespace Uninstall
 		/// <summary>
 		/// Combo item that shows Text in the list and carries a numeric code.
 		/// </summary>
-		private class CboxID : System.Object
+		private class CboxID
 		{
 			private string Text;
 			private long value;
