@@ -15,7 +15,7 @@ copy "$(out setup)" "$dir"
 mkdir -p "$dir/BriraVo Full" "$dir/Uninstall" "$dir/psqlODBC" "$dir/pgsql"
 copy "$(out BriraVo)" "$dir/BriraVo Full"
 copy "$(out UninstallLauncher)" "$dir/Uninstall"
-copy "$(out 004_Uninstall)" "$dir/Uninstall"
+copy "$(out Uninstall)" "$dir/Uninstall"
 cp -r "$top/stubs/pgsql/bin" "$dir/pgsql/bin"
 cp "$top/BriraVo/database/schema.sql" "$dir/pgsql/schema.sql"
 # setup's GlobalParams: pgsql_Port, pgsql_user, pgsql_pass, pgsql_dbname
